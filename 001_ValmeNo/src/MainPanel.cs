@@ -84,8 +84,8 @@ namespace ValmeNo
                         {
                             szCurrentType = alistCytaroDevice[i].GetTypeString();
 
-                            alistCytaroDevice[i].GetFirmwareVersion(ref FirmwareVersionCytaro1, ref FirmwareVersionCytaro2,
-                                                                     ref FirmwareVersionCytaro3, ref FirmwareVersionCytaro4);
+                            alistCytaroDevice[i].GetFirmwareVersion(out FirmwareVersionCytaro1, out FirmwareVersionCytaro2,
+                                                                     out FirmwareVersionCytaro3, out FirmwareVersionCytaro4);
 
 
                             MainTextBox.AppendText("Cytaro Device      " + (i + 1) + " :   " + szCurrentType + "\r\n");
@@ -135,8 +135,8 @@ namespace ValmeNo
                     // Driver version and brightness are read from the first card only.
                     alistCytaroDevice[0].Open();
 
-                    alistCytaroDevice[0].GetDriverVersion(ref FirmwareVersionCytaro1, ref FirmwareVersionCytaro2,
-                                                                 ref FirmwareVersionCytaro3, ref FirmwareVersionCytaro4);
+                    alistCytaroDevice[0].GetDriverVersion(out FirmwareVersionCytaro1, out FirmwareVersionCytaro2,
+                                                                 out FirmwareVersionCytaro3, out FirmwareVersionCytaro4);
 
                     DriverVersionTextBox.AppendText("V " + (FirmwareVersionCytaro1).ToString() + "." + FirmwareVersionCytaro2.ToString() +
                                                                 "." + FirmwareVersionCytaro3.ToString() + "." + FirmwareVersionCytaro4.ToString());
@@ -186,6 +186,15 @@ namespace ValmeNo
 
             DDCytaroControl controlCytaro = new DDCytaroControl();
             System.Array allArtstaobjs = (System.Array)controlCytaro.EnumerateAll();
+        }
+
+
+        //***************************************************************************
+        //***************************************************************************
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // The timer fades the window out and then exits.
+            OpacityTimer.Start();
         }
 
 
@@ -512,7 +521,7 @@ namespace ValmeNo
 
                             string fwstring = string.Empty;
 
-                            alistCytaroDevice[i].GetFirmwareVersion(ref fwVersion1, ref fwVersion2, ref fwVersion3, ref fwVersion4);
+                            alistCytaroDevice[i].GetFirmwareVersion(out fwVersion1, out fwVersion2, out fwVersion3, out fwVersion4);
 
                             displaygroup = alistCytaroDevice[i].GetDisplayGroup();
 
@@ -1087,8 +1096,8 @@ namespace ValmeNo
                                 {
                                     szCurrentType = alistCytaroDevice[i].GetTypeString();
 
-                                    alistCytaroDevice[i].GetFirmwareVersion(ref FirmwareVersionCytaro1, ref FirmwareVersionCytaro2,
-                                                                             ref FirmwareVersionCytaro3, ref FirmwareVersionCytaro4);
+                                    alistCytaroDevice[i].GetFirmwareVersion(out FirmwareVersionCytaro1, out FirmwareVersionCytaro2,
+                                                                             out FirmwareVersionCytaro3, out FirmwareVersionCytaro4);
 
                                     MainTextBox.AppendText("Cytaro Device      " + (i + 1) + " :   " + szCurrentType + "\r\n");
                                     MainTextBox.AppendText("Firmware Version " + (i + 1) + " :   " + FirmwareVersionCytaro1.ToString() + "." + FirmwareVersionCytaro2.ToString() +
@@ -1110,8 +1119,8 @@ namespace ValmeNo
 
                                     alistCytaroDevice[0].Open();
 
-                                    alistCytaroDevice[0].GetDriverVersion(ref FirmwareVersionCytaro1, ref FirmwareVersionCytaro2,
-                                                                                 ref FirmwareVersionCytaro3, ref FirmwareVersionCytaro4);
+                                    alistCytaroDevice[0].GetDriverVersion(out FirmwareVersionCytaro1, out FirmwareVersionCytaro2,
+                                                                                 out FirmwareVersionCytaro3, out FirmwareVersionCytaro4);
 
                                     DriverVersionTextBox.Clear();
 

@@ -171,7 +171,12 @@ namespace DalbeRix {
         /// <summary>
         /// Enumeration-Value: DDCytaroPixelFormatBGRX8888
         /// </summary>
-        DDCytaroPixelFormatBGRX8888 = 1
+        DDCytaroPixelFormatBGRX8888 = 1,
+        
+        /// <summary>
+        /// Enumeration-Value: DDCytaroPixelFormatRGB565LE
+        /// </summary>
+        DDCytaroPixelFormatRGB565LE = 2
     }
     
     /// <summary>
@@ -242,7 +247,22 @@ namespace DalbeRix {
         /// <summary>
         /// Enumeration-Value: DDCytaroTypeNET_43
         /// </summary>
-        DDCytaroTypeNET_43 = 4
+        DDCytaroTypeNET_43 = 4,
+        
+        /// <summary>
+        /// Enumeration-Value: DDCytaroTypeISA
+        /// </summary>
+        DDCytaroTypeISA = 5,
+        
+        /// <summary>
+        /// Enumeration-Value: DDCytaroTypePCI
+        /// </summary>
+        DDCytaroTypePCI = 6,
+        
+        /// <summary>
+        /// Enumeration-Value: DDCytaroTypePSL
+        /// </summary>
+        DDCytaroTypePSL = 7
     }
     
     /// <summary>
@@ -303,7 +323,12 @@ namespace DalbeRix {
         /// <summary>
         /// Enumeration-Value: DDCytaroStorageLocationCurrentAndStoredDefault
         /// </summary>
-        DDCytaroStorageLocationCurrentAndStoredDefault = 3
+        DDCytaroStorageLocationCurrentAndStoredDefault = 3,
+        
+        /// <summary>
+        /// Enumeration-Value: DDCytaroStorageLocationDevice
+        /// </summary>
+        DDCytaroStorageLocationDevice = 4
     }
 
     /// <summary>
@@ -910,6 +935,12 @@ namespace DalbeRix {
             [In()] bool showPermanent, 
             [In()] DDCytaroPixelFormat pixelFormat, 
             [In()] DDCytaroImageCompression imageCompression);
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IDDCytaroDeviceEvents_TouchOccuredEventHandler TouchOccured;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IDDCytaroDeviceEvents_XferOccuredEventHandler XferOccured;
     }
     #endregion
 }

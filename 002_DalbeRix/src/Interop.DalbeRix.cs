@@ -3,6 +3,7 @@
 namespace DalbeRix
 {
     using System;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
     /// <summary>
@@ -111,9 +112,11 @@ namespace DalbeRix
         /// changing the number changes which COM method gets called.
         /// </summary>
         [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetSDKVersion(out ushort major, out ushort minor, out ushort micro, out ushort nano);
 
         [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int CountDisplays();
     }
 
@@ -133,30 +136,41 @@ namespace DalbeRix
         /// to cast it themselves.
         /// </summary>
         [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object EnumerateAll();
 
         [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern DDCytaroError GetError();
 
         [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ClearError();
 
         [DispId(4)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetErrorString([In()] bool messageOnly);
 
         [DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int CountDevices();
 
         [DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetPnp([In()] bool pnpEventsOn);
 
         [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void XferStartup();
 
         [DispId(8)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void XferCleanup();
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IDDCytaroControlEvents_PnpOccuredEventHandler PnpOccured;
     }
 
     /// <summary>
@@ -170,25 +184,32 @@ namespace DalbeRix
     {
 
         [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetFirmwareVersion(out ushort major, out ushort minor, out ushort micro, out ushort nano);
 
         [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool HasTouchScreen();
 
         [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int GetLines();
 
         [DispId(4)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int GetColumns();
 
         [DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int GetPixels();
 
         [DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetDisplayId();
 
         [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetDisplayIdString();
 
@@ -197,20 +218,25 @@ namespace DalbeRix
         /// DDCytaroDescriptorClass reference returns a DDCytaroType, not a System.Type.
         /// </summary>
         [DispId(8)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern DDCytaroType GetType();
 
         [DispId(9)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetTypeString();
 
         [DispId(10)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int GetDisplayGroup();
 
         [DispId(11)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetCustomerData();
 
         [DispId(12)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetDescription();
     }
