@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DalbeRix;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ValmeNo.Tests
+{
+    /// <summary>
+    /// Runs MainPanel on the stand-in's cards, from a card list of the test's own (CYTARO_CARDS),
+    /// and answers the dialogs it opens with the actions a test queues, in order. A dialog that
+    /// no action is queued for is closed and listed in Unexpected, so no test hangs on it.
+    /// </summary>
+    public abstract class PanelTest : IDisposable
+    {
+        protected readonly string Folder = Path.Combine(Path.GetTempPath(), "valmeno-" + Guid.NewGuid().ToString("N"));
+        protected readonly List<string> Unexpected = new List<string>();
+        protected MainPanel Panel;
+        readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        readonly HashSet<Form> seen = new HashSet<Form>();
+        readonly System.Windows.Forms.Timer dialogs = new System.Windows.Forms.Timer { Interval = 100 };
+
+        protected PanelTest()
+        {
+            Directory.CreateDirectory(Folder);
+            Environment.SetEnvironmentVariable("CYTARO_CARDS", Path.Combine(Folder, "cards.txt"));
+            dialogs.Tick += AnswerDialogs;
+            dialogs.Start();
+        }
+
+        protected void WriteCards(params string[] cards)
+        {
+            File.WriteAllLines(Path.Combine(Folder, "cards.txt"), cards);
+        }
+
+        protected void Start()
+        {
+            Panel = new MainPanel();
+            Panel.Show();
+        }
+
+        protected T Find<T>(string name) where T : Control
+        {
+            return (T)Panel.Controls.Find(name, true).Single();
+        }
+
+        protected ToolStripMenuItem Menu(string name)
+        {
+            return (ToolStripMenuItem)Panel.MainMenuStrip.Items[name];
+        }
+
+        protected T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        protected void Answer(Action<Form> answer)
+        {
+            answers.Enqueue(answer);
+        }
+
+        /// <summary>
+        /// Pumps this thread's messages, which the panel's other threads wait on, until the
+        /// condition holds.
+        /// </summary>
+        protected void WaitFor(Func<bool> condition, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out; unexpected dialogs: " + string.Join(" | ", Unexpected));
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Clicks the panel's main button and waits until the transfer has given the panel back.
+        /// </summary>
+        protected void Transfer()
+        {
+            Button main = Find<Button>("MainButton");
+            main.PerformClick();
+            WaitFor(() => main.Enabled && Find<Label>("ProcessPercentageLabel").Text == "0%" && answers.Count == 0);
+        }
+
+        protected static void Press(Form form, string text)
+        {
+            All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+        }
+
+        protected static void Tick(Form form, string name)
+        {
+            Control box = form.Controls.Find(name, true).Single();
+            if (box is CheckBox)
+            {
+                ((CheckBox)box).Checked = true;
+            }
+            else
+            {
+                ((RadioButton)box).Checked = true;
+            }
+        }
+
+        /// <summary>
+        /// Types the path into a file dialog and accepts it.
+        /// </summary>
+        protected static void ChooseFile(Form form, string path)
+        {
+            All(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            ((Button)form.AcceptButton).PerformClick();
+        }
+
+        protected static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in All(child))
+                {
+                    yield return grandchild;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The card at this place in the list, as the program reaches it.
+        /// </summary>
+        protected static DDCytaroDevice Card(int index)
+        {
+            Array all = (Array)new DDCytaroControl().EnumerateAll();
+            DDCytaroDevice device = new DDCytaroDevice();
+            device.SetDescriptor(all.GetValue(index));
+            return device;
+        }
+
+        /// <summary>
+        /// What the stand-in shows on card N (cardN.png), or null when it was sent nothing.
+        /// </summary>
+        protected Bitmap Picture(string file)
+        {
+            string path = Path.Combine(Folder, file);
+            if (!File.Exists(path))
+            {
+                return null;
+            }
+            using (Bitmap picture = new Bitmap(path))
+            {
+                return new Bitmap(picture);
+            }
+        }
+
+        void AnswerDialogs(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (form is MainPanel || !form.Visible || !form.IsHandleCreated || !seen.Add(form))
+                {
+                    continue;
+                }
+                Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : null;
+                if (answer == null)
+                {
+                    Unexpected.Add(form.Text + ": " + string.Join(" ", All(form).Select(c => c.Text)));
+                    answer = f => f.Close();
+                }
+                form.BeginInvoke(answer, form);
+            }
+        }
+
+        /// <summary>
+        /// Ends the panel as the program does: deactivating it ends the detection thread.
+        /// </summary>
+        public void Dispose()
+        {
+            if (Panel != null)
+            {
+                typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Panel, new object[] { EventArgs.Empty });
+                Thread detection = Field<Thread>(Panel, "CytaroAutoDetectionThread");
+                WaitFor(() => detection == null || !detection.IsAlive);
+                Panel.Dispose();
+            }
+            dialogs.Dispose();
+            Environment.SetEnvironmentVariable("CYTARO_CARDS", null);
+            Directory.Delete(Folder, true);
+        }
+    }
+}
