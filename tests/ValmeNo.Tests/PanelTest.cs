@@ -161,9 +161,12 @@ namespace ValmeNo.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (form is MainPanel || !form.Visible || !form.IsHandleCreated || !seen.Add(form))
+                lock (seen)
                 {
-                    continue;
+                    if (form is MainPanel || !form.Visible || !form.IsHandleCreated || !seen.Add(form))
+                    {
+                        continue;
+                    }
                 }
                 Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : null;
                 if (answer == null)
@@ -171,7 +174,15 @@ namespace ValmeNo.Tests
                     Unexpected.Add(form.Text + ": " + string.Join(" ", All(form).Select(c => c.Text)));
                     answer = f => f.Close();
                 }
-                form.BeginInvoke(answer, form);
+                // Once answered, the form may be shown again (a file dialog reuses its form).
+                form.BeginInvoke(new Action(() =>
+                {
+                    answer(form);
+                    lock (seen)
+                    {
+                        seen.Remove(form);
+                    }
+                }));
             }
         }
 
