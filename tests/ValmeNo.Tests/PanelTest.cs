@@ -75,19 +75,27 @@ namespace ValmeNo.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
-                Assert.True(DateTime.Now < end, "timed out; unexpected dialogs: " + string.Join(" | ", Unexpected));
+                Assert.True(DateTime.Now < end, "timed out; unexpected dialogs: " + string.Join(" | ", Unexpected) + "; answers left: " + answers.Count);
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
         }
 
         /// <summary>
-        /// Clicks the panel's main button and waits until the transfer has given the panel back.
+        /// Clicks the panel's main button, or the menu item that starts a transfer, and waits
+        /// until the transfer has given the panel back.
         /// </summary>
-        protected void Transfer()
+        protected void Transfer(ToolStripMenuItem item = null)
         {
             Button main = Find<Button>("MainButton");
-            main.PerformClick();
+            if (item != null)
+            {
+                item.PerformClick();
+            }
+            else
+            {
+                main.PerformClick();
+            }
             WaitFor(() => main.Enabled && Find<Label>("ProcessPercentageLabel").Text == "0%" && answers.Count == 0);
         }
 
@@ -96,12 +104,12 @@ namespace ValmeNo.Tests
             All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
         }
 
-        protected static void Tick(Form form, string name)
+        protected static void Tick(Form form, string name, bool on = true)
         {
             Control box = form.Controls.Find(name, true).Single();
             if (box is CheckBox)
             {
-                ((CheckBox)box).Checked = true;
+                ((CheckBox)box).Checked = on;
             }
             else
             {
