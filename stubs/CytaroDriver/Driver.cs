@@ -52,7 +52,8 @@ namespace CytaroDriver
         /// <summary>
         /// The cards, read afresh from the file that CYTARO_CARDS names, else from cards.txt
         /// beside this assembly. One line a card: type (USB, ISA, ...), columns, lines, firmware
-        /// version and, where the card has one, its IP address. A missing file means no cards.
+        /// version and, where the card has one, its IP address. Lines that start with # are
+        /// comments. A missing file means no cards.
         /// </summary>
         internal static object[] ReadCards()
         {
@@ -67,7 +68,7 @@ namespace CytaroDriver
                 foreach (string line in File.ReadAllLines(list))
                 {
                     string[] fields = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                    if (fields.Length > 0)
+                    if (fields.Length > 0 && !fields[0].StartsWith("#"))
                     {
                         cards.Add(new Descriptor(cards.Count + 1, Path.GetDirectoryName(Path.GetFullPath(list)), fields));
                     }
