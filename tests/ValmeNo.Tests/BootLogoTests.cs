@@ -65,8 +65,7 @@ namespace ValmeNo.Tests
                     Color logo = Picture("card2-bootlogo.png").GetPixel(80, 64);
                     Assert.Equal(mode == 2 ? Color.Blue.ToArgb() : Color.White.ToArgb(), logo.ToArgb());
                     // The card then shows the logo with the status message in red.
-                    Bitmap shown = Picture("card2.png");
-                    Assert.Contains(Enumerable.Range(0, 160 * 128).Select(i => shown.GetPixel(i % 160, i / 160)), c => c.R > c.G + 60);
+                    Assert.True(HasColour(Picture("card2.png"), c => c.R > c.G + 60));
                 }
             }
             finally

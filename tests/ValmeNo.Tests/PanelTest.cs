@@ -40,10 +40,29 @@ namespace ValmeNo.Tests
             File.WriteAllLines(Path.Combine(Folder, "cards.txt"), cards);
         }
 
-        protected void Start()
+        /// <summary>
+        /// Starts the panel. Unless the test needs its polling for cards, the panel is then
+        /// deactivated, which ends the detection thread: that thread updates the controls while
+        /// the others draw, and Mono's drawing (libgdiplus, pango) is not safe for that.
+        /// </summary>
+        protected void Start(bool polling = false)
         {
             Panel = new MainPanel();
             Panel.Show();
+            if (!polling)
+            {
+                Deactivate();
+            }
+        }
+
+        /// <summary>
+        /// Deactivates the panel, as the program does, and waits for the detection thread to end.
+        /// </summary>
+        protected void Deactivate()
+        {
+            typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Panel, new object[] { EventArgs.Empty });
+            Thread detection = Field<Thread>(Panel, "CytaroAutoDetectionThread");
+            WaitFor(() => detection == null || !detection.IsAlive);
         }
 
         protected T Find<T>(string name) where T : Control
@@ -150,7 +169,8 @@ namespace ValmeNo.Tests
         }
 
         /// <summary>
-        /// What the stand-in shows on card N (cardN.png), or null when it was sent nothing.
+        /// A picture the stand-in saved for a card (cardN.png, cardN-bootlogo.png), or null
+        /// when the card was sent nothing.
         /// </summary>
         protected Bitmap Picture(string file)
         {
@@ -163,6 +183,21 @@ namespace ValmeNo.Tests
             {
                 return new Bitmap(picture);
             }
+        }
+
+        protected static bool HasColour(Bitmap picture, Func<Color, bool> test)
+        {
+            for (int y = 0; y < picture.Height; y++)
+            {
+                for (int x = 0; x < picture.Width; x++)
+                {
+                    if (test(picture.GetPixel(x, y)))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
         }
 
         void AnswerDialogs(object sender, EventArgs e)
@@ -194,19 +229,18 @@ namespace ValmeNo.Tests
             }
         }
 
-        /// <summary>
-        /// Ends the panel as the program does: deactivating it ends the detection thread.
-        /// </summary>
         public void Dispose()
         {
             if (Panel != null)
             {
-                typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Panel, new object[] { EventArgs.Empty });
-                Thread detection = Field<Thread>(Panel, "CytaroAutoDetectionThread");
-                WaitFor(() => detection == null || !detection.IsAlive);
+                Deactivate();
                 Panel.Dispose();
             }
             dialogs.Dispose();
+            // The program's fonts and pictures are freed by the finalizer; let it run now, while
+            // no other thread draws (see Start).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Environment.SetEnvironmentVariable("CYTARO_CARDS", null);
             Directory.Delete(Folder, true);
         }

@@ -30,7 +30,7 @@ namespace ValmeNo.Tests
             string message = null;
             Answer(box => { message = Field<string>(box, "msgbox_text"); Press(box, "OK"); });
 
-            Start();
+            Start(polling: true);
 
             Assert.Contains("No Cytaro device found", message);
             Assert.False(Find<Button>("MainButton").Enabled);
@@ -39,12 +39,11 @@ namespace ValmeNo.Tests
             Assert.True(Find<PictureBox>("ErrorPicture").Visible);
 
             WriteCards("PCI 32 24 1.0.0.0");
-            WaitFor(() => Find<Button>("MainButton").Enabled);
+            WaitFor(() => Find<TextBox>("MainTextBox").Text.Contains("CytaroPCI") && Menu("bootLogoToolStripMenuItem").Enabled);
 
-            Assert.False(Find<PictureBox>("ErrorPicture").Visible);
+            Assert.True(Find<Button>("MainButton").Enabled);
             Assert.True(Find<TrackBar>("MainTrackBar").Enabled);
-            Assert.Contains("CytaroPCI", Find<TextBox>("MainTextBox").Text);
-            WaitFor(() => Menu("bootLogoToolStripMenuItem").Enabled);
+            Assert.False(Find<PictureBox>("ErrorPicture").Visible);
         }
 
         [Fact]

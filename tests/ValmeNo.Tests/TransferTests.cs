@@ -62,21 +62,6 @@ namespace ValmeNo.Tests
             Assert.True(HasColour(Picture("card2.png"), c => c.B > c.R + 60));
         }
 
-        static bool HasColour(Bitmap picture, System.Func<Color, bool> test)
-        {
-            for (int y = 0; y < picture.Height; y++)
-            {
-                for (int x = 0; x < picture.Width; x++)
-                {
-                    if (test(picture.GetPixel(x, y)))
-                    {
-                        return true;
-                    }
-                }
-            }
-            return false;
-        }
-
         /// <summary>
         /// Left half orange, right half blue.
         /// </summary>
