@@ -1,6 +1,4 @@
 namespace DalbeRix {
-    using System;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Threading;
 
