@@ -174,7 +174,7 @@ namespace ValmeNo
         /// <summary>
         /// Cleared on Deactivate and set on Activated, this flag ends or keeps the detection loop.
         /// </summary>
-        bool repeatcytarodetection;
+        volatile bool repeatcytarodetection;
 
 
         //***************************************************************************
@@ -278,7 +278,8 @@ namespace ValmeNo
         //***************************************************************************
         private void MainButton_Click(object sender, EventArgs e)
         {
-            // The transfer runs off the UI thread, and the controls are disabled before it starts.
+            // The transfer runs off the UI thread, which it asks to update the controls and to show
+            // its dialogs. The controls are disabled before it starts.
             Thread TransferThread = new System.Threading.Thread(this.TransferThread);
 
             MainButton.Enabled = false;
@@ -394,72 +395,82 @@ namespace ValmeNo
                         // outside the card loop.
                         if ((MainRadioButton4.Checked == true) && (i == 0) && (fromBootLogoDialogSetmode == UInt16.MaxValue))
                         {
-                            // The preview replaces the card list only for a custom image.
-                            // WaitOnLoad is set, so Load returns once the file is shown.
-                            MainTextBox.Visible = false;
-                            PreviewPictureBox.Load(OpenCustomImageFileDialog.FileName);
-                            FoundLabel.Text = "Picture to transfer:";
-
-                            ImageControl controldialog = new ImageControl();
-
-                            // Passes the info-text checkbox state to the image dialog as "1" or
-                            // "0".
-                            if (MainCheckBox.Checked)
+                            bool cancelled = false;
+                            Invoke((MethodInvoker)delegate
                             {
-                                controldialog.controlinputsys = "1";
-                            }
-                            else
-                            {
-                                controldialog.controlinputsys = "0";
-                            }
+                                // The preview replaces the card list only for a custom image.
+                                // WaitOnLoad is set, so Load returns once the file is shown.
+                                MainTextBox.Visible = false;
+                                PreviewPictureBox.Load(OpenCustomImageFileDialog.FileName);
+                                FoundLabel.Text = "Picture to transfer:";
 
-                            // Only the Cancel result is handled. Within it, a controlresult of
-                            // "CANCEL" aborts the transfer, and any other value carries the chosen
-                            // effect letters, text and colour.
-                            if (controldialog.ShowDialog(MainGroupBox) == DialogResult.Cancel)
-                            {
-                                if (controldialog.controlresult != "CANCEL")
+                                ImageControl controldialog = new ImageControl();
+
+                                // Passes the info-text checkbox state to the image dialog as "1" or
+                                // "0".
+                                if (MainCheckBox.Checked)
                                 {
-                                    effects = controldialog.controlresult;
-                                    textoverpicture = controldialog.controltext;
-                                    textcolor = controldialog.controltextcolor;
-                                    controldialog.Dispose();
-
-                                    LocalBitmap = new System.Drawing.Bitmap(OpenCustomImageFileDialog.FileName);
+                                    controldialog.controlinputsys = "1";
                                 }
                                 else
                                 {
-                                    FoundLabel.Text = "Found the following Cytaro cards:";
-                                    PreviewPictureBox.Visible = false;
-                                    PreviewPictureBox.Image = null;
-                                    MainTextBox.Visible = true;
+                                    controldialog.controlinputsys = "0";
+                                }
 
-                                    MainRadioButton1.Enabled = true;
-                                    MainRadioButton2.Enabled = true;
-                                    MainRadioButton3.Enabled = true;
-                                    MainRadioButton4.Enabled = true;
-                                    MainCheckBox.Enabled = true;
-                                    MainButton.Enabled = true;
-                                    AddColorSystemTextButton.Enabled = true;
-                                    aboutToolStripMenuItem.Enabled = true;
-                                    debuggingToolStripMenuItem.Enabled = true;
-                                    if (bootlogohandling)
+                                // Only the Cancel result is handled. Within it, a controlresult of
+                                // "CANCEL" aborts the transfer, and any other value carries the chosen
+                                // effect letters, text and colour.
+                                if (controldialog.ShowDialog(MainGroupBox) == DialogResult.Cancel)
+                                {
+                                    if (controldialog.controlresult != "CANCEL")
                                     {
-                                        bootLogoToolStripMenuItem.Enabled = true;
+                                        effects = controldialog.controlresult;
+                                        textoverpicture = controldialog.controltext;
+                                        textcolor = controldialog.controltextcolor;
+                                        controldialog.Dispose();
+
+                                        LocalBitmap = new System.Drawing.Bitmap(OpenCustomImageFileDialog.FileName);
                                     }
                                     else
                                     {
-                                        bootLogoToolStripMenuItem.Enabled = false;
-                                    }
-                                    exitToolStripMenuItem.Enabled = true;
-                                    // This early return skips the common reset at the end of the
-                                    // method, which is why the controls are re-enabled here by
-                                    // hand.
-                                    return;
-                                }
-                            }
+                                        FoundLabel.Text = "Found the following Cytaro cards:";
+                                        PreviewPictureBox.Visible = false;
+                                        PreviewPictureBox.Image = null;
+                                        MainTextBox.Visible = true;
 
-                            aboutToolStripMenuItem.Enabled = true;
+                                        MainRadioButton1.Enabled = true;
+                                        MainRadioButton2.Enabled = true;
+                                        MainRadioButton3.Enabled = true;
+                                        MainRadioButton4.Enabled = true;
+                                        MainCheckBox.Enabled = true;
+                                        MainButton.Enabled = true;
+                                        AddColorSystemTextButton.Enabled = true;
+                                        aboutToolStripMenuItem.Enabled = true;
+                                        debuggingToolStripMenuItem.Enabled = true;
+                                        if (bootlogohandling)
+                                        {
+                                            bootLogoToolStripMenuItem.Enabled = true;
+                                        }
+                                        else
+                                        {
+                                            bootLogoToolStripMenuItem.Enabled = false;
+                                        }
+                                        exitToolStripMenuItem.Enabled = true;
+                                        // Ending the transfer here skips the common reset at the end
+                                        // of the method, which is why the controls are re-enabled here
+                                        // by hand.
+                                        cancelled = true;
+                                        return;
+                                    }
+                                }
+
+                                aboutToolStripMenuItem.Enabled = true;
+                            });
+                            if (cancelled)
+                            {
+                                alistCytaroDevice[i].Close();
+                                return;
+                            }
                         }
 
                         // LocalBitmap is disposed after every card, so the custom file is opened
@@ -488,7 +499,10 @@ namespace ValmeNo
                                 // ISA and PCI cards get no info text in a stored logo. Clearing
                                 // the box here affects this card and all later ones, and it stays
                                 // cleared after the run.
-                                MainCheckBox.Checked = false;
+                                Invoke((MethodInvoker)delegate
+                                {
+                                    MainCheckBox.Checked = false;
+                                });
                             }
                         }
 
@@ -535,24 +549,26 @@ namespace ValmeNo
                             // skipped for USB cards.
                             System.Drawing.Graphics backdrop = System.Drawing.Graphics.FromImage(NewLocalBitmap);
                             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(AddColorSystemTextButton.BackColor);
+                            System.Drawing.Font font = new System.Drawing.Font("Arial", 16 * 2);
 
-                            backdrop.DrawString(fwstring, new System.Drawing.Font("Arial", 16 * 2), brush, new System.Drawing.PointF(0, 40));
-                            backdrop.DrawString(devicename, new System.Drawing.Font("Arial", 16 * 2), brush, new System.Drawing.PointF(0, 80));
-                            backdrop.DrawString("Grp: " + displaygroup.ToString(), new System.Drawing.Font("Arial", 16 * 2), brush, new System.Drawing.PointF(0, 120));
+                            backdrop.DrawString(fwstring, font, brush, new System.Drawing.PointF(0, 40));
+                            backdrop.DrawString(devicename, font, brush, new System.Drawing.PointF(0, 80));
+                            backdrop.DrawString("Grp: " + displaygroup.ToString(), font, brush, new System.Drawing.PointF(0, 120));
 
                             idname += alistCytaroDescriptor[i].GetDisplayIdString().ToString();
-                            backdrop.DrawString(idname, new System.Drawing.Font("Arial", 16 * 2), brush, new System.Drawing.PointF(0, 160));
+                            backdrop.DrawString(idname, font, brush, new System.Drawing.PointF(0, 160));
 
 
                             if (alistCytaroDevice[i].GetType() != DDCytaroType.DDCytaroTypeUSB)
                             {
                                 string ipname = "IP:   ";
                                 ipname += alistCytaroDevice[i].GetIPAddressHuman().ToString();
-                                backdrop.DrawString(ipname, new System.Drawing.Font("Arial", 16 * 2), brush, new System.Drawing.PointF(0, 200));
+                                backdrop.DrawString(ipname, font, brush, new System.Drawing.PointF(0, 200));
                             }
 
                             backdrop.Dispose();
                             brush.Dispose();
+                            font.Dispose();
                         }
 
 
@@ -562,11 +578,13 @@ namespace ValmeNo
                         {
                             System.Drawing.Graphics backdroptext = System.Drawing.Graphics.FromImage(NewLocalBitmap);
                             System.Drawing.SolidBrush textbrush = new System.Drawing.SolidBrush(textcolor);
+                            System.Drawing.Font textfont = new System.Drawing.Font("Arial", 16 * 2);
                             // User text goes to the top-left corner, in the colour picked in the
                             // image dialog.
-                            backdroptext.DrawString(textoverpicture, new System.Drawing.Font("Arial", 16 * 2), textbrush, new System.Drawing.PointF(0, 0));
+                            backdroptext.DrawString(textoverpicture, textfont, textbrush, new System.Drawing.PointF(0, 0));
                             backdroptext.Dispose();
                             textbrush.Dispose();
+                            textfont.Dispose();
                         }
 
 
@@ -597,24 +615,26 @@ namespace ValmeNo
                         System.Drawing.Graphics backdropformassage = System.Drawing.Graphics.FromImage(NewLocalBitmapinfo);
                         Color colourformassage = Color.Red;
                         System.Drawing.SolidBrush brushformassage = new System.Drawing.SolidBrush(colourformassage);
+                        System.Drawing.Font fontformassage = new System.Drawing.Font("Arial", 24 * 2);
                         if (fromBootLogoDialogSetmode == 0x0)
                         {
-                            backdropformassage.DrawString("Temporary showing default logo", new System.Drawing.Font("Arial", 24 * 2), brushformassage, new System.Drawing.PointF(160, 400));
+                            backdropformassage.DrawString("Temporary showing default logo", fontformassage, brushformassage, new System.Drawing.PointF(160, 400));
                         }
                         else if (fromBootLogoDialogSetmode == 0x1)
                         {
-                            backdropformassage.DrawString("Permanently showing default logo", new System.Drawing.Font("Arial", 24 * 2), brushformassage, new System.Drawing.PointF(140, 400));
+                            backdropformassage.DrawString("Permanently showing default logo", fontformassage, brushformassage, new System.Drawing.PointF(140, 400));
                         }
                         else if (fromBootLogoDialogSetmode == 0x2)
                         {
-                            backdropformassage.DrawString("Temporary showing custom logo", new System.Drawing.Font("Arial", 24 * 2), brushformassage, new System.Drawing.PointF(150, 400));
+                            backdropformassage.DrawString("Temporary showing custom logo", fontformassage, brushformassage, new System.Drawing.PointF(150, 400));
                         }
                         else if (fromBootLogoDialogSetmode == 0x3)
                         {
-                            backdropformassage.DrawString("Permanently showing custom logo", new System.Drawing.Font("Arial", 24 * 2), brushformassage, new System.Drawing.PointF(130, 400));
+                            backdropformassage.DrawString("Permanently showing custom logo", fontformassage, brushformassage, new System.Drawing.PointF(130, 400));
                         }
                         backdropformassage.Dispose();
                         brushformassage.Dispose();
+                        fontformassage.Dispose();
 
 
                         System.Drawing.Bitmap Bitmap1280 = ResizeBitmap(NewLocalBitmap, p1280, l2125);
@@ -662,8 +682,8 @@ namespace ValmeNo
 
                                 // In boot-logo mode, black pixels of the info overlay are treated
                                 // as transparent, so the second buffer shows the picture under the
-                                // status message. Outside that mode, color is taken straight from
-                                // the picture.
+                                // status message. Outside that mode, a stock picture's color is taken
+                                // straight from the picture; a custom image keeps the one chosen above.
                                 if (fromBootLogoDialogSetmode != UInt16.MaxValue)
                                 {
                                     if ((bootlogoinfoover.R == 0) && (bootlogoinfoover.G == 0) && (bootlogoinfoover.B == 0))
@@ -671,7 +691,7 @@ namespace ValmeNo
                                     else
                                         bootlogoinfoover = Bitmap1280WIN.GetPixel(column, lines);
                                 }
-                                else
+                                else if (!MainRadioButton4.Checked)
                                 {
                                     color = Bitmap1280.GetPixel(column, lines);
                                 }
@@ -783,9 +803,9 @@ namespace ValmeNo
                                     // Only ISA and PCI cards can take a boot logo, and each one
                                     // asks for confirmation. Other card types get nothing written
                                     // in boot-logo mode.
-                                    if (MessageBox.Show("Do you want to set the\nbootlogo on Cytaro Nr." + (i + 1).ToString() + " ?\n" +
+                                    if ((DialogResult)Invoke((Func<DialogResult>)(() => MessageBox.Show("Do you want to set the\nbootlogo on Cytaro Nr." + (i + 1).ToString() + " ?\n" +
                                                          "\"" + alistCytaroDevice[i].GetTypeString().ToString() + "\"",
-                                                         "Bootlogo setting", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                                                         "Bootlogo setting", MessageBoxButtons.YesNo, MessageBoxIcon.Question))) == DialogResult.Yes)
                                     {
                                         alistCytaroDevice[i].SetDisplayPower(true);
                                         alistCytaroDevice[i].SetBacklight(true);
@@ -806,10 +826,13 @@ namespace ValmeNo
                                         }
                                         catch (System.Exception)
                                         {
-                                            MessageBox.Show("Bootlogo could not be set on Cytaro Nr." + (i + 1).ToString() + "\n" +
-                                                             "\"" + alistCytaroDevice[i].GetTypeString().ToString() + "\"" + "\n" +
-                                                             "This might happen if CytaroNetBusWdf was installed in RAW mode.",
-                                                             "Bootlogo not set", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                            Invoke((MethodInvoker)delegate
+                                            {
+                                                MessageBox.Show("Bootlogo could not be set on Cytaro Nr." + (i + 1).ToString() + "\n" +
+                                                                 "\"" + alistCytaroDevice[i].GetTypeString().ToString() + "\"" + "\n" +
+                                                                 "This might happen if CytaroNetBusWdf was installed in RAW mode.",
+                                                                 "Bootlogo not set", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                            });
                                             // On failure nothing is written to the panel for this
                                             // card.
                                             workingonly = false;
@@ -830,19 +853,25 @@ namespace ValmeNo
                             }
                             catch (System.Security.SecurityException ex)
                             {
-                                MessageBox.Show("No rights to write in registry!" + System.Environment.NewLine + 
-                                                     "Please run program with administrative rights to modify these values!" + System.Environment.NewLine +
-                                                     "Error: " + ex.ToString(), 
-                                                     "No admin rights to modify registry",
-                                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                Invoke((MethodInvoker)delegate
+                                {
+                                    MessageBox.Show("No rights to write in registry!" + System.Environment.NewLine + 
+                                                         "Please run program with administrative rights to modify these values!" + System.Environment.NewLine +
+                                                         "Error: " + ex.ToString(), 
+                                                         "No admin rights to modify registry",
+                                                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                });
                             }
                         }
 
                         // Integer division: with 3 cards the bar reads 33, 66 and 99. With 1 card
                         // it reads 100. A count of zero never reaches this line, because the loop
                         // body does not run.
-                        progressBarTransfer.Value = 100 / (AllCytaroArraylength) * (i + 1);
-                        ProcessPercentageLabel.Text = progressBarTransfer.Value + "%";
+                        Invoke((MethodInvoker)delegate
+                        {
+                            progressBarTransfer.Value = 100 / (AllCytaroArraylength) * (i + 1);
+                            ProcessPercentageLabel.Text = progressBarTransfer.Value + "%";
+                        });
 
                         datatowrite = null;
 
@@ -851,6 +880,7 @@ namespace ValmeNo
                         bootlogoDialog.Dispose();
 
                     }
+                    alistCytaroDevice[i].Close();
                 }
 
                 alistCytaroDevice.Clear();
@@ -859,44 +889,50 @@ namespace ValmeNo
             }
             catch (System.Exception ex)
             {
-                MainTextBox.Clear();
-                MainTextBox.AppendText(ex.ToString());
-                MainTextBox.AppendText("");
+                Invoke((MethodInvoker)delegate
+                {
+                    MainTextBox.Clear();
+                    MainTextBox.AppendText(ex.ToString());
+                    MainTextBox.AppendText("");
+                });
             }
 
             // Keeps the final progress visible for a second before everything is reset.
             System.Threading.Thread.Sleep(1000);
 
-            FoundLabel.Text = "Found the following Cytaro cards:";
+            Invoke((MethodInvoker)delegate
+            {
+                FoundLabel.Text = "Found the following Cytaro cards:";
                         
-            MainTextBox.Visible = true;
-            PreviewPictureBox.Visible = false;
-            PreviewPictureBox.Image = null;
-            PreviewPictureBox.Image = null;
+                MainTextBox.Visible = true;
+                PreviewPictureBox.Visible = false;
+                PreviewPictureBox.Image = null;
+                PreviewPictureBox.Image = null;
 
-            progressBarTransfer.Value = 0;
-            ProcessPercentageLabel.Text = "0%";
-            MainButton.Enabled = true;
-            aboutToolStripMenuItem.Enabled = true;
-            debuggingToolStripMenuItem.Enabled = true;
-            if (bootlogohandling)
-            {
-                bootLogoToolStripMenuItem.Enabled = true;
-            }
-            else
-            {
-                bootLogoToolStripMenuItem.Enabled = false;
-            }
-            exitToolStripMenuItem.Enabled = true;
-            MainRadioButton1.Enabled = true;
-            MainRadioButton2.Enabled = true;
-            MainRadioButton3.Enabled = true;
-            MainRadioButton4.Enabled = true;
-            MainCheckBox.Enabled = true;
-            AddColorSystemTextButton.Enabled = true;
+                progressBarTransfer.Value = 0;
+                ProcessPercentageLabel.Text = "0%";
+                MainButton.Enabled = true;
+                aboutToolStripMenuItem.Enabled = true;
+                debuggingToolStripMenuItem.Enabled = true;
+                if (bootlogohandling)
+                {
+                    bootLogoToolStripMenuItem.Enabled = true;
+                }
+                else
+                {
+                    bootLogoToolStripMenuItem.Enabled = false;
+                }
+                exitToolStripMenuItem.Enabled = true;
+                MainRadioButton1.Enabled = true;
+                MainRadioButton2.Enabled = true;
+                MainRadioButton3.Enabled = true;
+                MainRadioButton4.Enabled = true;
+                MainCheckBox.Enabled = true;
+                AddColorSystemTextButton.Enabled = true;
 
-            // Restores the sentinel so the next click is a normal transfer again.
-            fromBootLogoDialogSetmode = UInt16.MaxValue;
+                // Restores the sentinel so the next click is a normal transfer again.
+                fromBootLogoDialogSetmode = UInt16.MaxValue;
+            });
         }
 
 
@@ -928,8 +964,9 @@ namespace ValmeNo
 
                     alistCytaroDevice[i].Open();
                     // The cast to Byte holds because the track bar's Maximum is 255. Every change
-                    // enumerates and opens all cards again.
+                    // enumerates, opens and closes all cards again.
                     alistCytaroDevice[i].SetBrightness((Byte)MainTrackBar.Value, DDCytaroStorageLocation.DDCytaroStorageLocationDevice);
+                    alistCytaroDevice[i].Close();
                 }
 
                 alistCytaroDevice.Clear();
@@ -1028,125 +1065,128 @@ namespace ValmeNo
                         alistCytaroDevice.Add(deviceCytaro);
                     }
 
-                    if (AllCytaroArraylength == 0)
+                    // The list and the controls belong to the UI thread, so the pass updates them there.
+                    Invoke((MethodInvoker)delegate
                     {
-                        alistCytaroDevice.Clear();
-                        alistCytaroDescriptor.Clear();
-
-                        MainTextBox.Clear();
-
-                        MainButton.Enabled = false;
-                        MainRadioButton1.Enabled = false;
-                        MainRadioButton2.Enabled = false;
-                        MainRadioButton3.Enabled = false;
-                        MainRadioButton4.Enabled = false;
-                        BrightnessLabel.Enabled = false;
-                        MainTrackBar.Enabled = false;
-                        MainCheckBox.Enabled = false;
-                        AddColorSystemTextButton.Enabled = false;
-                        MainTextBox.Visible = false;
-                        ErrorPicture.Visible = true;
-                        bootLogoToolStripMenuItem.Visible = true;
-                        bootLogoToolStripMenuItem.Enabled = false;
-                    }
-                    else if (AllCytaroArraylength > 0)
-                    {
-                        // A disabled Exit item marks a transfer in progress. MainButton_Click
-                        // disables it and the transfer re-enables it, so this poll does not turn
-                        // controls back on while a transfer runs.
-                        if (exitToolStripMenuItem.Enabled)
+                        if (AllCytaroArraylength == 0)
                         {
-                            MainButton.Enabled = true;
-                            MainRadioButton1.Enabled = true;
-                            MainRadioButton2.Enabled = true;
-                            MainRadioButton3.Enabled = true;
-                            MainRadioButton4.Enabled = true;
-                            BrightnessLabel.Enabled = true;
-                            MainTrackBar.Enabled = true;
-                            MainCheckBox.Enabled = true;
-                            AddColorSystemTextButton.Enabled = true;
-
-                            ErrorPicture.Visible = false;
-                            MainTextBox.Visible = true;
-                            if (bootlogohandling)
-                            {
-                                bootLogoToolStripMenuItem.Enabled = true;
-                            }
-                            else
-                            {
-                                bootLogoToolStripMenuItem.Enabled = false;
-                            }
-                            exitToolStripMenuItem.Enabled = true;
-
-
-
-
-
-                            ushort FirmwareVersionCytaro1 = 0;
-                            ushort FirmwareVersionCytaro2 = 0;
-                            ushort FirmwareVersionCytaro3 = 0;
-                            ushort FirmwareVersionCytaro4 = 0;
-                            string szCurrentType = null;
+                            alistCytaroDevice.Clear();
+                            alistCytaroDescriptor.Clear();
 
                             MainTextBox.Clear();
 
-                            for (int i = 0; i < AllCytaroArraylength; i++)
+                            MainButton.Enabled = false;
+                            MainRadioButton1.Enabled = false;
+                            MainRadioButton2.Enabled = false;
+                            MainRadioButton3.Enabled = false;
+                            MainRadioButton4.Enabled = false;
+                            BrightnessLabel.Enabled = false;
+                            MainTrackBar.Enabled = false;
+                            MainCheckBox.Enabled = false;
+                            AddColorSystemTextButton.Enabled = false;
+                            MainTextBox.Visible = false;
+                            ErrorPicture.Visible = true;
+                            bootLogoToolStripMenuItem.Visible = true;
+                            bootLogoToolStripMenuItem.Enabled = false;
+                        }
+                        else if (AllCytaroArraylength > 0)
+                        {
+                            // A disabled Exit item marks a transfer in progress. MainButton_Click
+                            // disables it and the transfer re-enables it, so this poll does not turn
+                            // controls back on while a transfer runs.
+                            if (exitToolStripMenuItem.Enabled)
                             {
-                                try
+                                MainButton.Enabled = true;
+                                MainRadioButton1.Enabled = true;
+                                MainRadioButton2.Enabled = true;
+                                MainRadioButton3.Enabled = true;
+                                MainRadioButton4.Enabled = true;
+                                BrightnessLabel.Enabled = true;
+                                MainTrackBar.Enabled = true;
+                                MainCheckBox.Enabled = true;
+                                AddColorSystemTextButton.Enabled = true;
+
+                                ErrorPicture.Visible = false;
+                                MainTextBox.Visible = true;
+                                if (bootlogohandling)
                                 {
-                                    szCurrentType = alistCytaroDevice[i].GetTypeString();
+                                    bootLogoToolStripMenuItem.Enabled = true;
+                                }
+                                else
+                                {
+                                    bootLogoToolStripMenuItem.Enabled = false;
+                                }
+                                exitToolStripMenuItem.Enabled = true;
 
-                                    alistCytaroDevice[i].GetFirmwareVersion(out FirmwareVersionCytaro1, out FirmwareVersionCytaro2,
-                                                                             out FirmwareVersionCytaro3, out FirmwareVersionCytaro4);
-
-                                    MainTextBox.AppendText("Cytaro Device      " + (i + 1) + " :   " + szCurrentType + "\r\n");
-                                    MainTextBox.AppendText("Firmware Version " + (i + 1) + " :   " + FirmwareVersionCytaro1.ToString() + "." + FirmwareVersionCytaro2.ToString() +
-                                                                    "." + FirmwareVersionCytaro3.ToString() + "." + FirmwareVersionCytaro4.ToString() + "\r\n");
 
 
-                                    if (alistCytaroDevice[i].GetType() == DDCytaroType.DDCytaroTypeISA ||
-                                        alistCytaroDevice[i].GetType() == DDCytaroType.DDCytaroTypePCI)
+
+
+                                ushort FirmwareVersionCytaro1 = 0;
+                                ushort FirmwareVersionCytaro2 = 0;
+                                ushort FirmwareVersionCytaro3 = 0;
+                                ushort FirmwareVersionCytaro4 = 0;
+                                string szCurrentType = null;
+
+                                MainTextBox.Clear();
+
+                                for (int i = 0; i < AllCytaroArraylength; i++)
+                                {
+                                    try
                                     {
-                                        bootlogohandling = true;
-                                    }
-                                    else
-                                    {
-                                        // Here the flag is overwritten for every card, so after
-                                        // the loop it reflects the last card listed. In the
-                                        // constructor, any ISA or PCI card sets it.
-                                        bootlogohandling = false;
-                                    }
+                                        szCurrentType = alistCytaroDevice[i].GetTypeString();
 
-                                    alistCytaroDevice[0].Open();
-
-                                    alistCytaroDevice[0].GetDriverVersion(out FirmwareVersionCytaro1, out FirmwareVersionCytaro2,
+                                        alistCytaroDevice[i].GetFirmwareVersion(out FirmwareVersionCytaro1, out FirmwareVersionCytaro2,
                                                                                  out FirmwareVersionCytaro3, out FirmwareVersionCytaro4);
 
-                                    DriverVersionTextBox.Clear();
+                                        MainTextBox.AppendText("Cytaro Device      " + (i + 1) + " :   " + szCurrentType + "\r\n");
+                                        MainTextBox.AppendText("Firmware Version " + (i + 1) + " :   " + FirmwareVersionCytaro1.ToString() + "." + FirmwareVersionCytaro2.ToString() +
+                                                                        "." + FirmwareVersionCytaro3.ToString() + "." + FirmwareVersionCytaro4.ToString() + "\r\n");
 
-                                    DriverVersionTextBox.AppendText("V " + (FirmwareVersionCytaro1).ToString() + "." + FirmwareVersionCytaro2.ToString() +
-                                                                                "." + FirmwareVersionCytaro3.ToString() + "." + FirmwareVersionCytaro4.ToString());
+
+                                        if (alistCytaroDevice[i].GetType() == DDCytaroType.DDCytaroTypeISA ||
+                                            alistCytaroDevice[i].GetType() == DDCytaroType.DDCytaroTypePCI)
+                                        {
+                                            bootlogohandling = true;
+                                        }
+                                        else if (i == 0)
+                                        {
+                                            // The first card starts the flag afresh, so, as in
+                                            // the constructor, any ISA or PCI card sets it.
+                                            bootlogohandling = false;
+                                        }
+
+                                        alistCytaroDevice[0].Open();
+
+                                        alistCytaroDevice[0].GetDriverVersion(out FirmwareVersionCytaro1, out FirmwareVersionCytaro2,
+                                                                                     out FirmwareVersionCytaro3, out FirmwareVersionCytaro4);
+
+                                        DriverVersionTextBox.Clear();
+
+                                        DriverVersionTextBox.AppendText("V " + (FirmwareVersionCytaro1).ToString() + "." + FirmwareVersionCytaro2.ToString() +
+                                                                                    "." + FirmwareVersionCytaro3.ToString() + "." + FirmwareVersionCytaro4.ToString());
 
 
-                                    alistCytaroDevice[0].Close();
+                                        alistCytaroDevice[0].Close();
 
-                                    if (bootlogohandling)
-                                    {
-                                        bootLogoToolStripMenuItem.Enabled = true;
+                                        if (bootlogohandling)
+                                        {
+                                            bootLogoToolStripMenuItem.Enabled = true;
+                                        }
+
                                     }
-
-                                }
-                                catch (System.Exception)
-                                {
+                                    catch (System.Exception)
+                                    {
+                                    }
                                 }
                             }
                         }
-                    }
+                        this.Update();
+                    });
                 }
                 catch (System.Exception)
                 {
                 }
-                this.Update();
             }
         }
 
@@ -1154,8 +1194,9 @@ namespace ValmeNo
         {
             repeatcytarodetection = true;
 
-            // The thread is replaced only when it has ended, so at most one poll loop runs.
-            if (!CytaroAutoDetectionThread.IsAlive)
+            // The thread is replaced only when it has ended, so at most one poll loop runs. There is
+            // none when the constructor stopped at an unsupported card or an error.
+            if (CytaroAutoDetectionThread != null && !CytaroAutoDetectionThread.IsAlive)
             {
                 CytaroAutoDetectionThread = new System.Threading.Thread(this.DetectCytaroDevices);
                 CytaroAutoDetectionThread.Start();
@@ -1176,6 +1217,7 @@ namespace ValmeNo
         {
             AboutHelp helptest = new AboutHelp();
             helptest.ShowDialog();
+            helptest.Dispose();
         }
 
 

@@ -48,8 +48,24 @@ namespace CytaroDriver
         public void Open() { open = true; }
         public void Close() { open = false; }
 
+        /// <summary>
+        /// The oldest firmware the driver serves, by type: the panel names these when a card is
+        /// refused.
+        /// </summary>
+        static readonly Dictionary<DDCytaroType, Version> oldest = new Dictionary<DDCytaroType, Version>
+        {
+            { DDCytaroType.DDCytaroTypeUSB, new Version(5, 0) },
+            { DDCytaroType.DDCytaroTypeNET, new Version(2, 0) },
+            { DDCytaroType.DDCytaroTypeMEDIA, new Version(1, 2) },
+        };
+
         public void GetFirmwareVersion(out ushort major, out ushort minor, out ushort micro, out ushort nano)
         {
+            Version needed;
+            if (oldest.TryGetValue(card.Type, out needed) && new Version(card.Firmware[0], card.Firmware[1]) < needed)
+            {
+                throw new NotSupportedException(card.Name + ": firmware older than " + needed);
+            }
             major = card.Firmware[0];
             minor = card.Firmware[1];
             micro = card.Firmware[2];

@@ -29,6 +29,9 @@ namespace ValmeNo.Tests
 
         protected PanelTest()
         {
+            // As on Windows under a debugger: a control touched from another thread than its own
+            // throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("CYTARO_CARDS", Path.Combine(Folder, "cards.txt"));
             dialogs.Tick += AnswerDialogs;
@@ -42,8 +45,8 @@ namespace ValmeNo.Tests
 
         /// <summary>
         /// Starts the panel. Unless the test needs its polling for cards, the panel is then
-        /// deactivated, which ends the detection thread: that thread updates the controls while
-        /// the others draw, and Mono's drawing (libgdiplus, pango) is not safe for that.
+        /// deactivated, which ends the detection thread, so that no pass lists the cards anew
+        /// while the test runs.
         /// </summary>
         protected void Start(bool polling = false)
         {
@@ -220,7 +223,16 @@ namespace ValmeNo.Tests
                 // Once answered, the form may be shown again (a file dialog reuses its form).
                 form.BeginInvoke(new Action(() =>
                 {
-                    answer(form);
+                    try
+                    {
+                        answer(form);
+                    }
+                    catch (Exception error)
+                    {
+                        // The program's handler failed: the test fails, and the dialog is closed.
+                        Unexpected.Add(form.Text + ": " + error.GetBaseException().Message);
+                        form.Close();
+                    }
                     lock (seen)
                     {
                         seen.Remove(form);
@@ -237,8 +249,8 @@ namespace ValmeNo.Tests
                 Panel.Dispose();
             }
             dialogs.Dispose();
-            // The program's fonts and pictures are freed by the finalizer; let it run now, while
-            // no other thread draws (see Start).
+            // What the program does not dispose is freed by the finalizer; let it run now, while
+            // no other thread draws.
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Environment.SetEnvironmentVariable("CYTARO_CARDS", null);

@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -44,6 +46,22 @@ namespace ValmeNo.Tests
             Assert.True(Find<Button>("MainButton").Enabled);
             Assert.True(Find<TrackBar>("MainTrackBar").Enabled);
             Assert.False(Find<PictureBox>("ErrorPicture").Visible);
+        }
+
+        [Fact]
+        public void AnUnsupportedCardDisablesThePanelWhichStaysSoWhenActivated()
+        {
+            WriteCards("ISA 32 24 2.1.0.4", "USB 32 24 4.9.0.0");
+            string message = null;
+            Answer(box => { message = Field<string>(box, "msgbox_text"); Press(box, "OK"); });
+
+            Start();
+            typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Panel, new object[] { EventArgs.Empty });
+
+            Assert.Contains("Unsupported Cytaro device found", message);
+            Assert.False(Find<Button>("MainButton").Enabled);
+            Assert.False(Menu("bootLogoToolStripMenuItem").Enabled);
+            Assert.Null(Field<System.Threading.Thread>(Panel, "CytaroAutoDetectionThread"));
         }
 
         [Fact]
