@@ -451,10 +451,10 @@ namespace ValmeNo
 
                 // All four box states are already set before these calls, so an exception from
                 // here on, swallowed by the catch, leaves the dialog filled in.
-                rkmw.Close();
-                rkat.Close();
-                rkbw.Close();
-                rkns.Close();
+                rkmw?.Close();
+                rkat?.Close();
+                rkbw?.Close();
+                rkns?.Close();
                 rk.Close();
             }
             catch (Exception exc)
@@ -674,7 +674,7 @@ namespace ValmeNo
             //First read filecontents from CytaroSetup logfile
             filename = Environment.SystemDirectory + "\\CytaroSetup.log";
             
-            if (filename == null)
+            if (!File.Exists(filename))
             {
                 MessageBox.Show("CytaroSetup.log file does not exist!\n" +
                 "Please check your Cytaro driver installation!", "File not found",
@@ -684,16 +684,16 @@ namespace ValmeNo
             else
             {
                 // This handle is only a readability probe. FileShare.None plus one byte read
-                // surfaces a lock held by another process as an IOException before any content is
-                // read.
-                logfile = new FileStream(filename,
-                FileMode.OpenOrCreate, FileAccess.Read, FileShare.None);
-
+                // surfaces a lock held by another process, or a denied access, before any content
+                // is read.
                 try
                 {
+                    logfile = new FileStream(filename,
+                    FileMode.Open, FileAccess.Read, FileShare.None);
+
                     logfile.ReadByte();
                 }
-                catch (IOException)
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
                     MessageBox.Show("CytaroSetup.log file is not readable!\n" + 
                         "Please check your access rights\n" + 

@@ -96,5 +96,36 @@ namespace ValmeNo.Tests
             Assert.Equal("CytaroSetup: services installed\n", File.ReadAllText(copy));
             Assert.Empty(Unexpected);
         }
+    
+        [Fact]
+        public void ExportLogSaysSoWhenTheSetupLogIsMissingOrLocked()
+        {
+            string log = Environment.SystemDirectory + "\\CytaroSetup.log";
+            File.Delete(log);
+            string missing = null, locked = null;
+            Answer(dialog => { Press(dialog, "Export Log"); dialog.Close(); });
+            Answer(box => { missing = Field<string>(box, "msgbox_text"); Press(box, "OK"); });
+            Menu("debuggingToolStripMenuItem").PerformClick();
+
+            Assert.StartsWith("CytaroSetup.log file does not exist!", missing);
+            Assert.False(File.Exists(log));
+
+            Answer(dialog => { Press(dialog, "Export Log"); dialog.Close(); });
+            Answer(box => { locked = Field<string>(box, "msgbox_text"); Press(box, "OK"); });
+            try
+            {
+                using (new FileStream(log, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Menu("debuggingToolStripMenuItem").PerformClick();
+                }
+            }
+            finally
+            {
+                File.Delete(log);
+            }
+
+            Assert.StartsWith("CytaroSetup.log file is not readable!", locked);
+            Assert.Empty(Unexpected);
+        }
     }
 }
