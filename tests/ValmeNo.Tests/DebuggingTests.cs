@@ -96,7 +96,7 @@ namespace ValmeNo.Tests
             Assert.Equal("CytaroSetup: services installed\n", File.ReadAllText(copy));
             Assert.Empty(Unexpected);
         }
-    
+
         [Fact]
         public void ExportLogSaysSoWhenTheSetupLogIsMissingOrLocked()
         {
