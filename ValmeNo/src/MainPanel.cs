@@ -29,12 +29,12 @@ namespace ValmeNo
                 List<DDCytaroDevice> alistCytaroDevice = new List<DDCytaroDevice>();
 
                 DDCytaroControl controlCytaro = new DDCytaroControl();
-                System.Array allArtstaobjs = (System.Array)controlCytaro.EnumerateAll();
+                System.Array allCytaroObjs = (System.Array)controlCytaro.EnumerateAll();
 
-                int AllCytaroArraylength = allArtstaobjs.GetLength(0);
+                int AllCytaroArraylength = allCytaroObjs.GetLength(0);
                 for (uint i = 0; i < AllCytaroArraylength; i++)
                 {
-                    alistCytaroDescriptor.Add((DDCytaroDescriptor)allArtstaobjs.GetValue(i));
+                    alistCytaroDescriptor.Add((DDCytaroDescriptor)allCytaroObjs.GetValue(i));
                 }
 
 
@@ -185,7 +185,7 @@ namespace ValmeNo
             List<DDCytaroDevice> alistCytaroDevice = new List<DDCytaroDevice>();
 
             DDCytaroControl controlCytaro = new DDCytaroControl();
-            System.Array allArtstaobjs = (System.Array)controlCytaro.EnumerateAll();
+            System.Array allCytaroObjs = (System.Array)controlCytaro.EnumerateAll();
         }
 
 
@@ -212,9 +212,9 @@ namespace ValmeNo
         //***************************************************************************
         private void debuggingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DebuggingControl debugtest = new DebuggingControl();
-            debugtest.ShowDialog();
-            debugtest.Dispose();
+            DebuggingControl debuggingDialog = new DebuggingControl();
+            debuggingDialog.ShowDialog();
+            debuggingDialog.Dispose();
         }
 
 
@@ -336,9 +336,9 @@ namespace ValmeNo
         {
             try
             {
-                int l2125 = 0;
-                int p1280 = 0;
-                int np06 = 0;
+                int cardlines = 0;
+                int cardcolumns = 0;
+                int cardpixels = 0;
                 string effects = string.Empty;
                 string textoverpicture = string.Empty;
                 Color textcolor;
@@ -348,12 +348,12 @@ namespace ValmeNo
                 List<DDCytaroDevice> alistCytaroDevice = new List<DDCytaroDevice>();
 
                 DDCytaroControl controlCytaro = new DDCytaroControl();
-                System.Array allArtstaobjs = (System.Array)controlCytaro.EnumerateAll();
+                System.Array allCytaroObjs = (System.Array)controlCytaro.EnumerateAll();
 
-                int AllCytaroArraylength = allArtstaobjs.GetLength(0);
+                int AllCytaroArraylength = allCytaroObjs.GetLength(0);
                 for (uint i = 0; i < AllCytaroArraylength; i++)
                 {
-                    alistCytaroDescriptor.Add((DDCytaroDescriptor)allArtstaobjs.GetValue(i));
+                    alistCytaroDescriptor.Add((DDCytaroDescriptor)allCytaroObjs.GetValue(i));
                 }
 
                 for (int i = 0; i < AllCytaroArraylength; i++)
@@ -368,7 +368,7 @@ namespace ValmeNo
                     // advance for them.
                     if (alistCytaroDevice[i].GetType() != DDCytaroType.DDCytaroTypePSL)
                     {
-                        ResourceManager TestFileManager = new ResourceManager("ValmeNo.Properties.Resources", this.GetType().Assembly);
+                        ResourceManager ImageResourceManager = new ResourceManager("ValmeNo.Properties.Resources", this.GetType().Assembly);
 
                         System.Drawing.Bitmap LocalBitmap = null;
                         System.Drawing.Bitmap LocalBitmapInfoOver = null;
@@ -376,19 +376,19 @@ namespace ValmeNo
 
                         // Watermark and info overlay are fetched again for each card, because each
                         // pass rotates, flips and disposes them.
-                        LocalBitmapWatermark = (System.Drawing.Bitmap)TestFileManager.GetObject("Watermark");
-                        LocalBitmapInfoOver = (System.Drawing.Bitmap)TestFileManager.GetObject("BootLogoInfo");
+                        LocalBitmapWatermark = (System.Drawing.Bitmap)ImageResourceManager.GetObject("Watermark");
+                        LocalBitmapInfoOver = (System.Drawing.Bitmap)ImageResourceManager.GetObject("BootLogoInfo");
 
                         if (MainRadioButton1.Checked == true)
                         {
-                            LocalBitmap = (System.Drawing.Bitmap)TestFileManager.GetObject("DDGroup");
+                            LocalBitmap = (System.Drawing.Bitmap)ImageResourceManager.GetObject("DDGroup");
                         }
 
                         if (MainRadioButton2.Checked == true)
-                            LocalBitmap = (System.Drawing.Bitmap)TestFileManager.GetObject("CytaroWorld");
+                            LocalBitmap = (System.Drawing.Bitmap)ImageResourceManager.GetObject("CytaroWorld");
 
                         if (MainRadioButton3.Checked == true)
-                            LocalBitmap = (System.Drawing.Bitmap)TestFileManager.GetObject("TestPattern");
+                            LocalBitmap = (System.Drawing.Bitmap)ImageResourceManager.GetObject("TestPattern");
 
                         // The image dialog is shown only for the first card. Later cards reuse the
                         // same file and the effects chosen here, because effects is declared
@@ -486,7 +486,7 @@ namespace ValmeNo
                             // picture becomes the logo.
                             if (fromBootLogoDialogBitmapPath == null)
                             {
-                                LocalBitmap = (System.Drawing.Bitmap)TestFileManager.GetObject("DDGroup");
+                                LocalBitmap = (System.Drawing.Bitmap)ImageResourceManager.GetObject("DDGroup");
                             }
                             else
                             {
@@ -506,9 +506,9 @@ namespace ValmeNo
                             }
                         }
 
-                        l2125 = alistCytaroDescriptor[i].GetLines();
-                        p1280 = alistCytaroDescriptor[i].GetColumns();
-                        np06 = alistCytaroDescriptor[i].GetPixels();
+                        cardlines = alistCytaroDescriptor[i].GetLines();
+                        cardcolumns = alistCytaroDescriptor[i].GetColumns();
+                        cardpixels = alistCytaroDescriptor[i].GetPixels();
 
                         // The picture and overlay are first brought to a fixed 1280x1024 canvas,
                         // so the fixed text positions drawn below land at the same place whatever
@@ -612,58 +612,58 @@ namespace ValmeNo
                             LocalBitmapWatermark.RotateFlip(RotateFlipType.Rotate180FlipX);
                         }
 
-                        System.Drawing.Graphics backdropformassage = System.Drawing.Graphics.FromImage(NewLocalBitmapinfo);
-                        Color colourformassage = Color.Red;
-                        System.Drawing.SolidBrush brushformassage = new System.Drawing.SolidBrush(colourformassage);
-                        System.Drawing.Font fontformassage = new System.Drawing.Font("Arial", 24 * 2);
+                        System.Drawing.Graphics backdropformessage = System.Drawing.Graphics.FromImage(NewLocalBitmapinfo);
+                        Color colourformessage = Color.Red;
+                        System.Drawing.SolidBrush brushformessage = new System.Drawing.SolidBrush(colourformessage);
+                        System.Drawing.Font fontformessage = new System.Drawing.Font("Arial", 24 * 2);
                         if (fromBootLogoDialogSetmode == 0x0)
                         {
-                            backdropformassage.DrawString("Temporary showing default logo", fontformassage, brushformassage, new System.Drawing.PointF(160, 400));
+                            backdropformessage.DrawString("Temporary showing default logo", fontformessage, brushformessage, new System.Drawing.PointF(160, 400));
                         }
                         else if (fromBootLogoDialogSetmode == 0x1)
                         {
-                            backdropformassage.DrawString("Permanently showing default logo", fontformassage, brushformassage, new System.Drawing.PointF(140, 400));
+                            backdropformessage.DrawString("Permanently showing default logo", fontformessage, brushformessage, new System.Drawing.PointF(140, 400));
                         }
                         else if (fromBootLogoDialogSetmode == 0x2)
                         {
-                            backdropformassage.DrawString("Temporary showing custom logo", fontformassage, brushformassage, new System.Drawing.PointF(150, 400));
+                            backdropformessage.DrawString("Temporary showing custom logo", fontformessage, brushformessage, new System.Drawing.PointF(150, 400));
                         }
                         else if (fromBootLogoDialogSetmode == 0x3)
                         {
-                            backdropformassage.DrawString("Permanently showing custom logo", fontformassage, brushformassage, new System.Drawing.PointF(130, 400));
+                            backdropformessage.DrawString("Permanently showing custom logo", fontformessage, brushformessage, new System.Drawing.PointF(130, 400));
                         }
-                        backdropformassage.Dispose();
-                        brushformassage.Dispose();
-                        fontformassage.Dispose();
+                        backdropformessage.Dispose();
+                        brushformessage.Dispose();
+                        fontformessage.Dispose();
 
 
-                        System.Drawing.Bitmap Bitmap1280 = ResizeBitmap(NewLocalBitmap, p1280, l2125);
-                        System.Drawing.Bitmap Bitmap1280PSL = ResizeBitmap(LocalBitmapWatermark, p1280, l2125);
-                        System.Drawing.Bitmap Bitmap1280WIN = ResizeBitmap(NewLocalBitmapinfo, p1280, l2125);
+                        System.Drawing.Bitmap CardBitmap = ResizeBitmap(NewLocalBitmap, cardcolumns, cardlines);
+                        System.Drawing.Bitmap CardBitmapWatermark = ResizeBitmap(LocalBitmapWatermark, cardcolumns, cardlines);
+                        System.Drawing.Bitmap CardBitmapInfoOver = ResizeBitmap(NewLocalBitmapinfo, cardcolumns, cardlines);
                         NewLocalBitmap.Dispose();
                         NewLocalBitmapinfo.Dispose();
                         LocalBitmapWatermark.Dispose();
 
-                        // Both buffers are sized from GetPixels, while the loop below fills l2125
-                        // * p1280 entries. GetPixels must therefore be at least GetLines *
-                        // GetColumns, or the index runs past the end.
-                        UInt16[] datatowrite = new UInt16[np06];
-                        UInt16[] datatowriteWinWorksonly = new UInt16[np06];
+                        // Both buffers are sized from GetPixels, while the loop below fills
+                        // cardlines * cardcolumns entries. GetPixels must therefore be at least
+                        // GetLines * GetColumns, or the index runs past the end.
+                        UInt16[] datatowrite = new UInt16[cardpixels];
+                        UInt16[] datatowriteInfoOver = new UInt16[cardpixels];
 
                         int pixelindex = 0;
-                        UInt16 help = 0;
+                        UInt16 rgb565 = 0;
 
                         // Pixels are stored row by row, top line first and left to right within a
                         // line.
-                        for (int lines = 0; lines < l2125; lines++)
+                        for (int lines = 0; lines < cardlines; lines++)
                         {
-                            for (int column = 0; column < p1280; column++)
+                            for (int column = 0; column < cardcolumns; column++)
                             {
 
 
-                                System.Drawing.Color color = Bitmap1280.GetPixel(column, lines);
-                                System.Drawing.Color PSLWatermark = Bitmap1280PSL.GetPixel(column, lines);
-                                System.Drawing.Color bootlogoinfoover = Bitmap1280WIN.GetPixel(column, lines);
+                                System.Drawing.Color color = CardBitmap.GetPixel(column, lines);
+                                System.Drawing.Color watermarkcolor = CardBitmapWatermark.GetPixel(column, lines);
+                                System.Drawing.Color bootlogoinfoover = CardBitmapInfoOver.GetPixel(column, lines);
 
                                 if (MainRadioButton4.Checked)
                                 {
@@ -671,13 +671,13 @@ namespace ValmeNo
                                     {
                                         // Black watermark pixels let the picture through, and any
                                         // other watermark pixel replaces it.
-                                        if ((PSLWatermark.R == 0) && (PSLWatermark.G == 0) && (PSLWatermark.B == 0))
-                                            color = Bitmap1280.GetPixel(column, lines);
+                                        if ((watermarkcolor.R == 0) && (watermarkcolor.G == 0) && (watermarkcolor.B == 0))
+                                            color = CardBitmap.GetPixel(column, lines);
                                         else
-                                            color = Bitmap1280PSL.GetPixel(column, lines);
+                                            color = CardBitmapWatermark.GetPixel(column, lines);
                                     }
                                     else
-                                        color = Bitmap1280.GetPixel(column, lines);
+                                        color = CardBitmap.GetPixel(column, lines);
                                 }
 
                                 // In boot-logo mode, black pixels of the info overlay are treated
@@ -687,13 +687,13 @@ namespace ValmeNo
                                 if (fromBootLogoDialogSetmode != UInt16.MaxValue)
                                 {
                                     if ((bootlogoinfoover.R == 0) && (bootlogoinfoover.G == 0) && (bootlogoinfoover.B == 0))
-                                        bootlogoinfoover = Bitmap1280.GetPixel(column, lines);
+                                        bootlogoinfoover = CardBitmap.GetPixel(column, lines);
                                     else
-                                        bootlogoinfoover = Bitmap1280WIN.GetPixel(column, lines);
+                                        bootlogoinfoover = CardBitmapInfoOver.GetPixel(column, lines);
                                 }
                                 else if (!MainRadioButton4.Checked)
                                 {
-                                    color = Bitmap1280.GetPixel(column, lines);
+                                    color = CardBitmap.GetPixel(column, lines);
                                 }
 
 
@@ -714,9 +714,9 @@ namespace ValmeNo
 
                                 intBlue = color.B / 8;
 
-                                help = (UInt16)(intRed + intGreen + intBlue);
+                                rgb565 = (UInt16)(intRed + intGreen + intBlue);
 
-                                datatowrite[pixelindex] = help;
+                                datatowrite[pixelindex] = rgb565;
 
                                 // The same RGB565 packing for the second buffer, which holds the
                                 // picture with the boot-logo status message. It is written to the
@@ -731,21 +731,21 @@ namespace ValmeNo
 
                                 intBlue = bootlogoinfoover.B / 8;
 
-                                help = (UInt16)(intRed + intGreen + intBlue);
+                                rgb565 = (UInt16)(intRed + intGreen + intBlue);
 
-                                datatowriteWinWorksonly[pixelindex] = help;
+                                datatowriteInfoOver[pixelindex] = rgb565;
 
 
                                 pixelindex++;
                             }
                         }
 
-                        Bitmap1280.Dispose();
-                        if (Bitmap1280PSL != null)
+                        CardBitmap.Dispose();
+                        if (CardBitmapWatermark != null)
                         {
-                            Bitmap1280PSL.Dispose();
+                            CardBitmapWatermark.Dispose();
                         }
-                        Bitmap1280WIN.Dispose();
+                        CardBitmapInfoOver.Dispose();
 
                         BootlogoControl bootlogoDialog = new BootlogoControl();
 
@@ -760,9 +760,9 @@ namespace ValmeNo
                             var dataToWrite = new Object();
                             dataToWrite = datatowrite;
 
-                            // The length is in bytes, two per 16-bit pixel. For example, np06 =
-                            // 1000 sends 2000 bytes.
-                            alistCytaroDevice[i].Write(dataToWrite, np06 * 2);
+                            // The length is in bytes, two per 16-bit pixel. For example,
+                            // cardpixels = 1000 sends 2000 bytes.
+                            alistCytaroDevice[i].Write(dataToWrite, cardpixels * 2);
                             dataToWrite = null;
                         }
                         else
@@ -812,14 +812,14 @@ namespace ValmeNo
 
                                         var dataToWrite = new Object();
                                         dataToWrite = datatowrite;
-                                        bool workingonly = true;
+                                        bool bootlogostored = true;
                                         try
                                         {
                                             // The plain picture buffer is stored as the boot logo.
                                             // If that succeeds, the buffer carrying the status
                                             // message is written to the panel so the result can be
                                             // seen at once.
-                                            alistCytaroDevice[i].SetCustomerBootlogo(dataToWrite, (UInt32)np06 * 2,
+                                            alistCytaroDevice[i].SetCustomerBootlogo(dataToWrite, (UInt32)cardpixels * 2,
                                                                                        usebootlogo, usepermanent,
                                                                                        DDCytaroPixelFormat.DDCytaroPixelFormatRGB565LE,
                                                                                        DDCytaroImageCompression.DDCytaroImageCompressionNone);
@@ -835,17 +835,17 @@ namespace ValmeNo
                                             });
                                             // On failure nothing is written to the panel for this
                                             // card.
-                                            workingonly = false;
+                                            bootlogostored = false;
                                         }
 
 
-                                        if (workingonly)
+                                        if (bootlogostored)
                                         {
                                             dataToWrite = null;
 
-                                            dataToWrite = datatowriteWinWorksonly;
+                                            dataToWrite = datatowriteInfoOver;
 
-                                            alistCytaroDevice[i].Write(dataToWrite, np06 * 2);
+                                            alistCytaroDevice[i].Write(dataToWrite, cardpixels * 2);
                                         }
                                         dataToWrite = null;
                                     }
@@ -947,12 +947,12 @@ namespace ValmeNo
                 List<DDCytaroDevice> alistCytaroDevice = new List<DDCytaroDevice>();
 
                 DDCytaroControl controlCytaro = new DDCytaroControl();
-                System.Array allArtstaobjs = (System.Array)controlCytaro.EnumerateAll();
+                System.Array allCytaroObjs = (System.Array)controlCytaro.EnumerateAll();
 
-                int AllCytaroArraylength = allArtstaobjs.GetLength(0);
+                int AllCytaroArraylength = allCytaroObjs.GetLength(0);
                 for (uint i = 0; i < AllCytaroArraylength; i++)
                 {
-                    alistCytaroDescriptor.Add((DDCytaroDescriptor)allArtstaobjs.GetValue(i));
+                    alistCytaroDescriptor.Add((DDCytaroDescriptor)allCytaroObjs.GetValue(i));
                 }
 
                 for (int i = 0; i < AllCytaroArraylength; i++)
@@ -1049,12 +1049,12 @@ namespace ValmeNo
                     List<DDCytaroDevice> alistCytaroDevice = new List<DDCytaroDevice>();
 
                     DDCytaroControl controlCytaro = new DDCytaroControl();
-                    System.Array allArtstaobjs = (System.Array)controlCytaro.EnumerateAll();
+                    System.Array allCytaroObjs = (System.Array)controlCytaro.EnumerateAll();
 
-                    int AllCytaroArraylength = allArtstaobjs.GetLength(0);
+                    int AllCytaroArraylength = allCytaroObjs.GetLength(0);
                     for (uint i = 0; i < AllCytaroArraylength; i++)
                     {
-                        alistCytaroDescriptor.Add((DDCytaroDescriptor)allArtstaobjs.GetValue(i));
+                        alistCytaroDescriptor.Add((DDCytaroDescriptor)allCytaroObjs.GetValue(i));
                     }
 
 
@@ -1215,9 +1215,9 @@ namespace ValmeNo
         //***************************************************************************
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutHelp helptest = new AboutHelp();
-            helptest.ShowDialog();
-            helptest.Dispose();
+            AboutHelp helpDialog = new AboutHelp();
+            helpDialog.ShowDialog();
+            helpDialog.Dispose();
         }
 
 
