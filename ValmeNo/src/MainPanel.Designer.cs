@@ -23,14 +23,14 @@ namespace ValmeNo
             this.ProcessPercentageLabel = new System.Windows.Forms.Label();
             this.progressBarTransfer = new System.Windows.Forms.ProgressBar();
             this.ProcessLabel = new System.Windows.Forms.Label();
-            this.MainRadioButton4 = new System.Windows.Forms.RadioButton();
+            this.CustomImageRadioButton = new System.Windows.Forms.RadioButton();
             this.DriverVersionTextBox = new System.Windows.Forms.TextBox();
             this.MainButton = new System.Windows.Forms.Button();
             this.MainTrackBar = new System.Windows.Forms.TrackBar();
             this.BrightnessLabel = new System.Windows.Forms.Label();
-            this.MainRadioButton3 = new System.Windows.Forms.RadioButton();
-            this.MainRadioButton2 = new System.Windows.Forms.RadioButton();
-            this.MainRadioButton1 = new System.Windows.Forms.RadioButton();
+            this.TestPatternRadioButton = new System.Windows.Forms.RadioButton();
+            this.CytaroWorldRadioButton = new System.Windows.Forms.RadioButton();
+            this.CompanyLogoRadioButton = new System.Windows.Forms.RadioButton();
             this.DriverVersionLabel = new System.Windows.Forms.Label();
             this.FoundLabel = new System.Windows.Forms.Label();
             this.ErrorPicture = new System.Windows.Forms.PictureBox();
@@ -59,14 +59,14 @@ namespace ValmeNo
             this.MainGroupBox.Controls.Add(this.ProcessPercentageLabel);
             this.MainGroupBox.Controls.Add(this.progressBarTransfer);
             this.MainGroupBox.Controls.Add(this.ProcessLabel);
-            this.MainGroupBox.Controls.Add(this.MainRadioButton4);
+            this.MainGroupBox.Controls.Add(this.CustomImageRadioButton);
             this.MainGroupBox.Controls.Add(this.DriverVersionTextBox);
             this.MainGroupBox.Controls.Add(this.MainButton);
             this.MainGroupBox.Controls.Add(this.MainTrackBar);
             this.MainGroupBox.Controls.Add(this.BrightnessLabel);
-            this.MainGroupBox.Controls.Add(this.MainRadioButton3);
-            this.MainGroupBox.Controls.Add(this.MainRadioButton2);
-            this.MainGroupBox.Controls.Add(this.MainRadioButton1);
+            this.MainGroupBox.Controls.Add(this.TestPatternRadioButton);
+            this.MainGroupBox.Controls.Add(this.CytaroWorldRadioButton);
+            this.MainGroupBox.Controls.Add(this.CompanyLogoRadioButton);
             this.MainGroupBox.Controls.Add(this.DriverVersionLabel);
             this.MainGroupBox.Controls.Add(this.FoundLabel);
             this.MainGroupBox.Controls.Add(this.ErrorPicture);
@@ -128,17 +128,17 @@ namespace ValmeNo
             this.ProcessLabel.TabIndex = 15;
             this.ProcessLabel.Text = "Process:";
             // 
-            // MainRadioButton4
+            // CustomImageRadioButton
             // 
-            this.MainRadioButton4.AutoSize = true;
-            this.MainRadioButton4.Location = new System.Drawing.Point(383, 132);
-            this.MainRadioButton4.Name = "MainRadioButton4";
-            this.MainRadioButton4.Size = new System.Drawing.Size(140, 17);
-            this.MainRadioButton4.TabIndex = 4;
-            this.MainRadioButton4.TabStop = true;
-            this.MainRadioButton4.Text = "Load Your Own Image...";
-            this.MainRadioButton4.UseVisualStyleBackColor = true;
-            this.MainRadioButton4.CheckedChanged += new System.EventHandler(this.MainRadioButton4_CheckedChanged);
+            this.CustomImageRadioButton.AutoSize = true;
+            this.CustomImageRadioButton.Location = new System.Drawing.Point(383, 132);
+            this.CustomImageRadioButton.Name = "CustomImageRadioButton";
+            this.CustomImageRadioButton.Size = new System.Drawing.Size(140, 17);
+            this.CustomImageRadioButton.TabIndex = 4;
+            this.CustomImageRadioButton.TabStop = true;
+            this.CustomImageRadioButton.Text = "Load Your Own Image...";
+            this.CustomImageRadioButton.UseVisualStyleBackColor = true;
+            this.CustomImageRadioButton.CheckedChanged += new System.EventHandler(this.CustomImageRadioButton_CheckedChanged);
             // 
             // DriverVersionTextBox
             // 
@@ -186,38 +186,38 @@ namespace ValmeNo
             this.BrightnessLabel.TabIndex = 7;
             this.BrightnessLabel.Text = "Brightness";
             // 
-            // MainRadioButton3
+            // TestPatternRadioButton
             // 
-            this.MainRadioButton3.AutoSize = true;
-            this.MainRadioButton3.Location = new System.Drawing.Point(383, 109);
-            this.MainRadioButton3.Name = "MainRadioButton3";
-            this.MainRadioButton3.Size = new System.Drawing.Size(112, 17);
-            this.MainRadioButton3.TabIndex = 3;
-            this.MainRadioButton3.Text = "Elvolix Testpattern";
-            this.MainRadioButton3.UseVisualStyleBackColor = true;
+            this.TestPatternRadioButton.AutoSize = true;
+            this.TestPatternRadioButton.Location = new System.Drawing.Point(383, 109);
+            this.TestPatternRadioButton.Name = "TestPatternRadioButton";
+            this.TestPatternRadioButton.Size = new System.Drawing.Size(112, 17);
+            this.TestPatternRadioButton.TabIndex = 3;
+            this.TestPatternRadioButton.Text = "Elvolix Testpattern";
+            this.TestPatternRadioButton.UseVisualStyleBackColor = true;
             // 
-            // MainRadioButton2
+            // CytaroWorldRadioButton
             // 
-            this.MainRadioButton2.AutoSize = true;
-            this.MainRadioButton2.Location = new System.Drawing.Point(383, 86);
-            this.MainRadioButton2.Name = "MainRadioButton2";
-            this.MainRadioButton2.Size = new System.Drawing.Size(112, 17);
-            this.MainRadioButton2.TabIndex = 2;
-            this.MainRadioButton2.Text = "Cytaro World Logo";
-            this.MainRadioButton2.UseVisualStyleBackColor = true;
+            this.CytaroWorldRadioButton.AutoSize = true;
+            this.CytaroWorldRadioButton.Location = new System.Drawing.Point(383, 86);
+            this.CytaroWorldRadioButton.Name = "CytaroWorldRadioButton";
+            this.CytaroWorldRadioButton.Size = new System.Drawing.Size(112, 17);
+            this.CytaroWorldRadioButton.TabIndex = 2;
+            this.CytaroWorldRadioButton.Text = "Cytaro World Logo";
+            this.CytaroWorldRadioButton.UseVisualStyleBackColor = true;
             // 
-            // MainRadioButton1
+            // CompanyLogoRadioButton
             // 
-            this.MainRadioButton1.AutoSize = true;
-            this.MainRadioButton1.Checked = true;
-            this.MainRadioButton1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.MainRadioButton1.Location = new System.Drawing.Point(383, 63);
-            this.MainRadioButton1.Name = "MainRadioButton1";
-            this.MainRadioButton1.Size = new System.Drawing.Size(100, 17);
-            this.MainRadioButton1.TabIndex = 1;
-            this.MainRadioButton1.TabStop = true;
-            this.MainRadioButton1.Text = "Northwind Logo";
-            this.MainRadioButton1.UseVisualStyleBackColor = true;
+            this.CompanyLogoRadioButton.AutoSize = true;
+            this.CompanyLogoRadioButton.Checked = true;
+            this.CompanyLogoRadioButton.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.CompanyLogoRadioButton.Location = new System.Drawing.Point(383, 63);
+            this.CompanyLogoRadioButton.Name = "CompanyLogoRadioButton";
+            this.CompanyLogoRadioButton.Size = new System.Drawing.Size(100, 17);
+            this.CompanyLogoRadioButton.TabIndex = 1;
+            this.CompanyLogoRadioButton.TabStop = true;
+            this.CompanyLogoRadioButton.Text = "Northwind Logo";
+            this.CompanyLogoRadioButton.UseVisualStyleBackColor = true;
             // 
             // DriverVersionLabel
             // 
@@ -379,15 +379,15 @@ namespace ValmeNo
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.Label BrightnessLabel;
-        private System.Windows.Forms.RadioButton MainRadioButton3;
-        private System.Windows.Forms.RadioButton MainRadioButton2;
-        private System.Windows.Forms.RadioButton MainRadioButton1;
+        private System.Windows.Forms.RadioButton TestPatternRadioButton;
+        private System.Windows.Forms.RadioButton CytaroWorldRadioButton;
+        private System.Windows.Forms.RadioButton CompanyLogoRadioButton;
         private System.Windows.Forms.TrackBar MainTrackBar;
         private System.Windows.Forms.Button MainButton;
         private System.Windows.Forms.TextBox DriverVersionTextBox;
         private System.Windows.Forms.TextBox MainTextBox;
         private System.Windows.Forms.Timer OpacityTimer;
-        private System.Windows.Forms.RadioButton MainRadioButton4;
+        private System.Windows.Forms.RadioButton CustomImageRadioButton;
         private System.Windows.Forms.OpenFileDialog OpenCustomImageFileDialog;
         private System.Windows.Forms.PictureBox ErrorPicture;
         private System.Windows.Forms.Label FoundLabel;

@@ -53,10 +53,10 @@ namespace ValmeNo
                     alistCytaroDevice.Clear();
                     alistCytaroDescriptor.Clear();
                     MainButton.Enabled = false;
-                    MainRadioButton1.Enabled = false;
-                    MainRadioButton2.Enabled = false;
-                    MainRadioButton3.Enabled = false;
-                    MainRadioButton4.Enabled = false;
+                    CompanyLogoRadioButton.Enabled = false;
+                    CytaroWorldRadioButton.Enabled = false;
+                    TestPatternRadioButton.Enabled = false;
+                    CustomImageRadioButton.Enabled = false;
                     BrightnessLabel.Enabled = false;
                     MainTrackBar.Enabled = false;
                     MainCheckBox.Enabled = false;
@@ -117,10 +117,10 @@ namespace ValmeNo
                             alistCytaroDevice.Clear();
                             alistCytaroDescriptor.Clear();
                             MainButton.Enabled = false;
-                            MainRadioButton1.Enabled = false;
-                            MainRadioButton2.Enabled = false;
-                            MainRadioButton3.Enabled = false;
-                            MainRadioButton4.Enabled = false;
+                            CompanyLogoRadioButton.Enabled = false;
+                            CytaroWorldRadioButton.Enabled = false;
+                            TestPatternRadioButton.Enabled = false;
+                            CustomImageRadioButton.Enabled = false;
                             BrightnessLabel.Enabled = false;
                             MainTrackBar.Enabled = false;
                             MainCheckBox.Enabled = false;
@@ -287,10 +287,10 @@ namespace ValmeNo
             debuggingToolStripMenuItem.Enabled = false;
             bootLogoToolStripMenuItem.Enabled = false;
 
-            MainRadioButton1.Enabled = false;
-            MainRadioButton2.Enabled = false;
-            MainRadioButton3.Enabled = false;
-            MainRadioButton4.Enabled = false;
+            CompanyLogoRadioButton.Enabled = false;
+            CytaroWorldRadioButton.Enabled = false;
+            TestPatternRadioButton.Enabled = false;
+            CustomImageRadioButton.Enabled = false;
             MainCheckBox.Enabled = false;
             AddColorSystemTextButton.Enabled = false;
 
@@ -299,7 +299,7 @@ namespace ValmeNo
             // The file dialog is shown only for a custom image outside boot-logo mode. Cancelling
             // restores every control that was disabled above, including About, which only this
             // branch disables.
-            if ((MainRadioButton4.Checked) && (fromBootLogoDialogSetmode == UInt16.MaxValue))
+            if ((CustomImageRadioButton.Checked) && (fromBootLogoDialogSetmode == UInt16.MaxValue))
             {
                 aboutToolStripMenuItem.Enabled = false;
                 if (OpenCustomImageFileDialog.ShowDialog() != DialogResult.OK)
@@ -316,10 +316,10 @@ namespace ValmeNo
                         bootLogoToolStripMenuItem.Enabled = false;
                     }
                     aboutToolStripMenuItem.Enabled = true;
-                    MainRadioButton1.Enabled = true;
-                    MainRadioButton2.Enabled = true;
-                    MainRadioButton3.Enabled = true;
-                    MainRadioButton4.Enabled = true;
+                    CompanyLogoRadioButton.Enabled = true;
+                    CytaroWorldRadioButton.Enabled = true;
+                    TestPatternRadioButton.Enabled = true;
+                    CustomImageRadioButton.Enabled = true;
                     MainCheckBox.Enabled = true;
                     AddColorSystemTextButton.Enabled = true;
                     return;
@@ -379,21 +379,21 @@ namespace ValmeNo
                         LocalBitmapWatermark = (System.Drawing.Bitmap)ImageResourceManager.GetObject("Watermark");
                         LocalBitmapInfoOver = (System.Drawing.Bitmap)ImageResourceManager.GetObject("BootLogoInfo");
 
-                        if (MainRadioButton1.Checked == true)
+                        if (CompanyLogoRadioButton.Checked == true)
                         {
                             LocalBitmap = (System.Drawing.Bitmap)ImageResourceManager.GetObject("DDGroup");
                         }
 
-                        if (MainRadioButton2.Checked == true)
+                        if (CytaroWorldRadioButton.Checked == true)
                             LocalBitmap = (System.Drawing.Bitmap)ImageResourceManager.GetObject("CytaroWorld");
 
-                        if (MainRadioButton3.Checked == true)
+                        if (TestPatternRadioButton.Checked == true)
                             LocalBitmap = (System.Drawing.Bitmap)ImageResourceManager.GetObject("TestPattern");
 
                         // The image dialog is shown only for the first card. Later cards reuse the
                         // same file and the effects chosen here, because effects is declared
                         // outside the card loop.
-                        if ((MainRadioButton4.Checked == true) && (i == 0) && (fromBootLogoDialogSetmode == UInt16.MaxValue))
+                        if ((CustomImageRadioButton.Checked == true) && (i == 0) && (fromBootLogoDialogSetmode == UInt16.MaxValue))
                         {
                             bool cancelled = false;
                             Invoke((MethodInvoker)delegate
@@ -438,10 +438,10 @@ namespace ValmeNo
                                         PreviewPictureBox.Image = null;
                                         MainTextBox.Visible = true;
 
-                                        MainRadioButton1.Enabled = true;
-                                        MainRadioButton2.Enabled = true;
-                                        MainRadioButton3.Enabled = true;
-                                        MainRadioButton4.Enabled = true;
+                                        CompanyLogoRadioButton.Enabled = true;
+                                        CytaroWorldRadioButton.Enabled = true;
+                                        TestPatternRadioButton.Enabled = true;
+                                        CustomImageRadioButton.Enabled = true;
                                         MainCheckBox.Enabled = true;
                                         MainButton.Enabled = true;
                                         AddColorSystemTextButton.Enabled = true;
@@ -475,7 +475,7 @@ namespace ValmeNo
 
                         // LocalBitmap is disposed after every card, so the custom file is opened
                         // again for each further card.
-                        if ((MainRadioButton4.Checked == true) && (i > 0) && (fromBootLogoDialogSetmode == UInt16.MaxValue))
+                        if ((CustomImageRadioButton.Checked == true) && (i > 0) && (fromBootLogoDialogSetmode == UInt16.MaxValue))
                         {
                             LocalBitmap = new System.Drawing.Bitmap(OpenCustomImageFileDialog.FileName);
                         }
@@ -665,7 +665,7 @@ namespace ValmeNo
                                 System.Drawing.Color watermarkcolor = CardBitmapWatermark.GetPixel(column, lines);
                                 System.Drawing.Color bootlogoinfoover = CardBitmapInfoOver.GetPixel(column, lines);
 
-                                if (MainRadioButton4.Checked)
+                                if (CustomImageRadioButton.Checked)
                                 {
                                     if (effects.IndexOf("W") != -1)
                                     {
@@ -691,7 +691,7 @@ namespace ValmeNo
                                     else
                                         bootlogoinfoover = CardBitmapInfoOver.GetPixel(column, lines);
                                 }
-                                else if (!MainRadioButton4.Checked)
+                                else if (!CustomImageRadioButton.Checked)
                                 {
                                     color = CardBitmap.GetPixel(column, lines);
                                 }
@@ -923,10 +923,10 @@ namespace ValmeNo
                     bootLogoToolStripMenuItem.Enabled = false;
                 }
                 exitToolStripMenuItem.Enabled = true;
-                MainRadioButton1.Enabled = true;
-                MainRadioButton2.Enabled = true;
-                MainRadioButton3.Enabled = true;
-                MainRadioButton4.Enabled = true;
+                CompanyLogoRadioButton.Enabled = true;
+                CytaroWorldRadioButton.Enabled = true;
+                TestPatternRadioButton.Enabled = true;
+                CustomImageRadioButton.Enabled = true;
                 MainCheckBox.Enabled = true;
                 AddColorSystemTextButton.Enabled = true;
 
@@ -984,12 +984,12 @@ namespace ValmeNo
 
         //***************************************************************************
         //***************************************************************************
-        private void MainRadioButton4_CheckedChanged(object sender, EventArgs e)
+        private void CustomImageRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            if (MainRadioButton4.Checked == true)
-                MainRadioButton4.ForeColor = Color.Red;
+            if (CustomImageRadioButton.Checked == true)
+                CustomImageRadioButton.ForeColor = Color.Red;
             else
-                MainRadioButton4.ForeColor = Color.Black;
+                CustomImageRadioButton.ForeColor = Color.Black;
         }
 
 
@@ -1076,10 +1076,10 @@ namespace ValmeNo
                             MainTextBox.Clear();
 
                             MainButton.Enabled = false;
-                            MainRadioButton1.Enabled = false;
-                            MainRadioButton2.Enabled = false;
-                            MainRadioButton3.Enabled = false;
-                            MainRadioButton4.Enabled = false;
+                            CompanyLogoRadioButton.Enabled = false;
+                            CytaroWorldRadioButton.Enabled = false;
+                            TestPatternRadioButton.Enabled = false;
+                            CustomImageRadioButton.Enabled = false;
                             BrightnessLabel.Enabled = false;
                             MainTrackBar.Enabled = false;
                             MainCheckBox.Enabled = false;
@@ -1097,10 +1097,10 @@ namespace ValmeNo
                             if (exitToolStripMenuItem.Enabled)
                             {
                                 MainButton.Enabled = true;
-                                MainRadioButton1.Enabled = true;
-                                MainRadioButton2.Enabled = true;
-                                MainRadioButton3.Enabled = true;
-                                MainRadioButton4.Enabled = true;
+                                CompanyLogoRadioButton.Enabled = true;
+                                CytaroWorldRadioButton.Enabled = true;
+                                TestPatternRadioButton.Enabled = true;
+                                CustomImageRadioButton.Enabled = true;
                                 BrightnessLabel.Enabled = true;
                                 MainTrackBar.Enabled = true;
                                 MainCheckBox.Enabled = true;

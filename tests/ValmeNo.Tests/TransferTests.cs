@@ -27,7 +27,7 @@ namespace ValmeNo.Tests
         {
             WriteCards("USB 32 24 5.2.0.1", "ISA 40 30 2.1.0.4", "PSL 16 12 1.0.0.0");
             Start();
-            Find<RadioButton>("MainRadioButton2").Checked = true;
+            Find<RadioButton>("CytaroWorldRadioButton").Checked = true;
             List<string> progress = new List<string>();
             Label percentage = Find<Label>("ProcessPercentageLabel");
             percentage.TextChanged += (sender, e) => progress.Add(percentage.Text);
@@ -84,7 +84,7 @@ namespace ValmeNo.Tests
             WriteCards("USB 40 30 5.2.0.1", "MEDIA 40 30 1.2.0.0");
             string image = OwnImage();
             Start();
-            Find<RadioButton>("MainRadioButton4").Checked = true;
+            Find<RadioButton>("CustomImageRadioButton").Checked = true;
             string label = null;
             bool preview = false;
             Answer(files => ChooseFile(files, image));
@@ -123,7 +123,7 @@ namespace ValmeNo.Tests
             WriteCards("USB 40 30 5.2.0.1");
             string image = OwnImage();
             Start();
-            Find<RadioButton>("MainRadioButton4").Checked = true;
+            Find<RadioButton>("CustomImageRadioButton").Checked = true;
 
             Answer(files => Press(files, "Cancel"));
             Find<Button>("MainButton").PerformClick();
@@ -136,7 +136,7 @@ namespace ValmeNo.Tests
 
             Assert.True(Find<TextBox>("MainTextBox").Visible);
             Assert.False(Find<PictureBox>("PreviewPictureBox").Visible);
-            Assert.True(Find<RadioButton>("MainRadioButton1").Enabled);
+            Assert.True(Find<RadioButton>("CompanyLogoRadioButton").Enabled);
             Assert.True(Menu("exitToolStripMenuItem").Enabled);
             Assert.Null(Picture("card1.png"));
             Assert.Empty(Unexpected);
