@@ -138,7 +138,7 @@ namespace ValmeNo
                     alistCytaroDevice[0].GetDriverVersion(out FirmwareVersionCytaro1, out FirmwareVersionCytaro2,
                                                                  out FirmwareVersionCytaro3, out FirmwareVersionCytaro4);
 
-                    DriverVersionTextBox.AppendText("V " + (FirmwareVersionCytaro1).ToString() + "." + FirmwareVersionCytaro2.ToString() +
+                    DriverVersionTextBox.AppendText("V " + FirmwareVersionCytaro1.ToString() + "." + FirmwareVersionCytaro2.ToString() +
                                                                 "." + FirmwareVersionCytaro3.ToString() + "." + FirmwareVersionCytaro4.ToString());
 
                     // Setting Value raises ValueChanged when it differs, which writes this
@@ -268,7 +268,7 @@ namespace ValmeNo
         public Bitmap ResizeBitmap(Bitmap b, int nWidth, int nHeight)
         {
             Bitmap result = new Bitmap(nWidth, nHeight);
-            using (Graphics g = Graphics.FromImage((System.Drawing.Image)result))
+            using (Graphics g = Graphics.FromImage(result))
                 g.DrawImage(b, 0, 0, nWidth, nHeight);
             return result;
         }
@@ -341,8 +341,7 @@ namespace ValmeNo
                 int cardpixels = 0;
                 string effects = string.Empty;
                 string textoverpicture = string.Empty;
-                Color textcolor;
-                textcolor = new Color();
+                Color textcolor = new Color();
 
                 List<DDCytaroDescriptor> alistCytaroDescriptor = new List<DDCytaroDescriptor>();
                 List<DDCytaroDevice> alistCytaroDevice = new List<DDCytaroDevice>();
@@ -747,8 +746,6 @@ namespace ValmeNo
                         }
                         CardBitmapInfoOver.Dispose();
 
-                        BootlogoControl bootlogoDialog = new BootlogoControl();
-
 
                         if (fromBootLogoDialogSetmode == UInt16.MaxValue)
                         {
@@ -757,13 +754,9 @@ namespace ValmeNo
                             alistCytaroDevice[i].SetDisplayPower(true);
                             alistCytaroDevice[i].SetBacklight(true);
 
-                            var dataToWrite = new Object();
-                            dataToWrite = datatowrite;
-
                             // The length is in bytes, two per 16-bit pixel. For example,
                             // cardpixels = 1000 sends 2000 bytes.
-                            alistCytaroDevice[i].Write(dataToWrite, cardpixels * 2);
-                            dataToWrite = null;
+                            alistCytaroDevice[i].Write(datatowrite, cardpixels * 2);
                         }
                         else
                         {
@@ -810,8 +803,6 @@ namespace ValmeNo
                                         alistCytaroDevice[i].SetDisplayPower(true);
                                         alistCytaroDevice[i].SetBacklight(true);
 
-                                        var dataToWrite = new Object();
-                                        dataToWrite = datatowrite;
                                         bool bootlogostored = true;
                                         try
                                         {
@@ -819,7 +810,7 @@ namespace ValmeNo
                                             // If that succeeds, the buffer carrying the status
                                             // message is written to the panel so the result can be
                                             // seen at once.
-                                            alistCytaroDevice[i].SetCustomerBootlogo(dataToWrite, (UInt32)cardpixels * 2,
+                                            alistCytaroDevice[i].SetCustomerBootlogo(datatowrite, (UInt32)cardpixels * 2,
                                                                                        usebootlogo, usepermanent,
                                                                                        DDCytaroPixelFormat.DDCytaroPixelFormatRGB565LE,
                                                                                        DDCytaroImageCompression.DDCytaroImageCompressionNone);
@@ -841,13 +832,8 @@ namespace ValmeNo
 
                                         if (bootlogostored)
                                         {
-                                            dataToWrite = null;
-
-                                            dataToWrite = datatowriteInfoOver;
-
-                                            alistCytaroDevice[i].Write(dataToWrite, cardpixels * 2);
+                                            alistCytaroDevice[i].Write(datatowriteInfoOver, cardpixels * 2);
                                         }
-                                        dataToWrite = null;
                                     }
                                 }
                             }
@@ -874,10 +860,6 @@ namespace ValmeNo
                         });
 
                         datatowrite = null;
-
-
-
-                        bootlogoDialog.Dispose();
 
                     }
                     alistCytaroDevice[i].Close();
@@ -906,7 +888,6 @@ namespace ValmeNo
                         
                 MainTextBox.Visible = true;
                 PreviewPictureBox.Visible = false;
-                PreviewPictureBox.Image = null;
                 PreviewPictureBox.Image = null;
 
                 progressBarTransfer.Value = 0;
@@ -1163,7 +1144,7 @@ namespace ValmeNo
 
                                         DriverVersionTextBox.Clear();
 
-                                        DriverVersionTextBox.AppendText("V " + (FirmwareVersionCytaro1).ToString() + "." + FirmwareVersionCytaro2.ToString() +
+                                        DriverVersionTextBox.AppendText("V " + FirmwareVersionCytaro1.ToString() + "." + FirmwareVersionCytaro2.ToString() +
                                                                                     "." + FirmwareVersionCytaro3.ToString() + "." + FirmwareVersionCytaro4.ToString());
 
 
