@@ -341,11 +341,11 @@ namespace ValmeNo
                 // Read-only opens. A null key means the service is not installed, and its box is
                 // disabled below.
                 RegistryKey rkmw = rk.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\CytaroMainWdf");
-                RegistryKey rkat = rk.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\CytaroTouch");
+                RegistryKey rkct = rk.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\CytaroTouch");
                 RegistryKey rkbw = rk.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\CytaroNetBusWdf");
                 RegistryKey rkns = rk.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\CytaroNetService");
 
-                object o = new object();
+                object o = null;
 
                 if (rkmw == null)
                 {
@@ -358,7 +358,7 @@ namespace ValmeNo
                     EnableMainClassDebuggingCheckBox.Enabled = true;
                 }
 
-                if (rkat == null)
+                if (rkct == null)
                 {
                     EnableCytaroTouchDebuggingCheckBox.Enabled = false;
                 }
@@ -407,9 +407,9 @@ namespace ValmeNo
 
                 // This runs after the MainClass box is set because the CytaroTouch handler, fired
                 // by the assignment below, reads the MainClass box.
-                if (rkat != null && EnableCytaroTouchDebuggingCheckBox.Enabled)
+                if (rkct != null && EnableCytaroTouchDebuggingCheckBox.Enabled)
                 {
-                    o = rkat.GetValue("DebugLevel");
+                    o = rkct.GetValue("DebugLevel");
                     if (o != null)
                     {
                         EnableCytaroTouchDebuggingCheckBox.Checked = true;
@@ -452,12 +452,12 @@ namespace ValmeNo
                 // All four box states are already set before these calls, so an exception from
                 // here on, swallowed by the catch, leaves the dialog filled in.
                 rkmw?.Close();
-                rkat?.Close();
+                rkct?.Close();
                 rkbw?.Close();
                 rkns?.Close();
                 rk.Close();
             }
-            catch (Exception exc)
+            catch (Exception)
             {
             }
         }
