@@ -681,18 +681,13 @@ namespace ValmeNo
 
                                 // In boot-logo mode, black pixels of the info overlay are treated
                                 // as transparent, so the second buffer shows the picture under the
-                                // status message. Outside that mode, a stock picture's color is taken
-                                // straight from the picture; a custom image keeps the one chosen above.
+                                // status message. Outside that mode, color stays as chosen above.
                                 if (fromBootLogoDialogSetmode != UInt16.MaxValue)
                                 {
                                     if ((bootlogoinfoover.R == 0) && (bootlogoinfoover.G == 0) && (bootlogoinfoover.B == 0))
                                         bootlogoinfoover = CardBitmap.GetPixel(column, lines);
                                     else
                                         bootlogoinfoover = CardBitmapInfoOver.GetPixel(column, lines);
-                                }
-                                else if (!CustomImageRadioButton.Checked)
-                                {
-                                    color = CardBitmap.GetPixel(column, lines);
                                 }
 
 
